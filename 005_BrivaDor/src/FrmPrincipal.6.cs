@@ -1,0 +1,34 @@
+using System;
+using Iec870;
+using System.Windows.Forms;
+using SerialPortLibrary;
+
+namespace BrivaDor
+{
+    public partial class FrmPrincipal: Form
+    {
+        /// <summary>
+        /// Appended to the window title after "v.".
+        /// </summary>
+        public static string versioSoftware = "4.2.17";
+        /// <summary>
+        /// Static, so every form shares this one configuration; the new button resets this same
+        /// object instead of creating another.
+        /// </summary>
+        public static Configuracio config = new Configuracio();
+
+        #region Events
+        private void tsbNou_Click(object sender, EventArgs e)
+        {
+            // Sub-forms are hidden before the default setup is loaded over the shared
+            // configuration.
+            OcultarFormularis();
+            // Primer carrega el SETUP per defecte, deixa ja configurat el número de registres, 
+            // ports de comunicació, etc...
+            config.SetupOmisio();
+            // Escriu la versió del software en el títol
+            this.Text = BrivaDor.Resources.Resources_Language.FrmPrincipal + " v." + versioSoftware;
+        }
+        #endregion
+    }
+}
