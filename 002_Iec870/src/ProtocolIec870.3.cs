@@ -1055,7 +1055,7 @@ namespace Iec870
                 index = index + 4;
                 bytetosend = (byte)(bytetosend + 4);
             }
-            Rel2IecA(date, index);
+            Rel2IecA(date, (byte)index);
             // bytetosend is a byte. 5 * numPower + 5 stays correct only up to numPower 50, which
             // gives 255.
             bytetosend = (byte)(bytetosend + 5);
@@ -1075,7 +1075,7 @@ namespace Iec870
             txBuffer = new byte[(5 * numHolidays) + 15];
             for (int i = 0; i < numHolidays; i++)
             {
-                Rel2IecA(Tar[numContract - 134].Holiday[i],index);
+                Rel2IecA(Tar[numContract - 134].Holiday[i],(byte)index);
                 index = index + 5;
                 // The byte count wraps above 51 holidays (5 * 51 = 255).
                 bytetosend = (byte)(bytetosend + 5);

@@ -233,7 +233,7 @@ namespace Iec870
                     index = (byte) (index + 1);
                     // Only the first two characters are sent, so the returned array needs at least
                     // two.
-                    chArray2 = this.GetCodeSeldatra();
+                    chArray2 = this.GetCodeUnesa();
                     this.txBuffer[index] = Convert.ToByte(chArray2[0]);
                     index = (byte) (index + 1);
                     this.txBuffer[index] = Convert.ToByte(chArray2[1]);

@@ -30,7 +30,69 @@ namespace Iec870
 			AsduAddressUnknown			= 16,
 			ObjetUnavailable			= 17,
 			IntegrationPeriodUnavailable= 18,
-			RejectionActivation			= 71
+			RejectionActivation			= 71,
+
+			// Names the program's screens give to the same codes. Each screen shows one message per
+			// cause (msg_Info1..7), and the names follow that message: Info5 a read answered (5),
+			// Info2 a confirmed order (7), Info3 the end of an order or download (10), Info1 an
+			// activation (6), Info6/Info12 data not available (13), Info4 a rejection (71), Info7
+			// no answer (0).
+			allocationTaken				= DemandRequest,
+			REQUESTED					= DemandRequest,
+			causeUndefined				= DemandRequest,
+			R5							= DemandRequest,
+			InrogenBackground			= DemandRequest,
+			Requested_by_general_interrogation = DemandRequest,
+			e_background_scan			= DemandRequest,
+			Interrogacion				= Activation,
+			zCreixent					= Activation,
+			e_CP56Time2a_Trigged		= Activation,
+			CauseInActivationConfirmation = Activation,
+			ActivationCon				= ActivationConfirm,
+			Activation_termination		= ActivationConfirm,
+			zDecreixent					= ActivationConfirm,
+			e_spontaneous				= ActivationConfirm,
+			CauseInDectivationConfirmation = ActivationConfirm,
+			TERMINATION					= EndActivation,
+			ACTIVATION_ACT_TERM			= EndActivation,
+			ActivationTerm				= EndActivation,
+			Activation_confirmation		= EndActivation,
+			spontani					= EndActivation,
+			e_Activation_Termination	= EndActivation,
+			punkttimePocessExist		= CommunicationError,
+			NO_RESPONSE					= CommunicationError,
+			Undefined					= CommunicationError,
+			NO_CAUSE					= CommunicationError,
+			e_Unknown_Type_Identification = CommunicationError,
+			End							= RegisterUnavailable,
+			R13							= RegisterUnavailable,
+			USER_CAUSE_13				= RegisterUnavailable,
+			e_activation_confirmation	= RegisterUnavailable,
+			NOT_AVAILABLE_DATA			= RegisterUnavailable,
+			NAK_No_Corresponte			= RegisterUnavailable,
+			UNKNOWN_TYPE				= AsduUnavailable,
+			UNKNOWN_COT					= NumRegisterAsduUnavailable,
+			UNKNOWN_CA					= AsduAddressUnknown,
+			UNKNOWN_Address				= AsduAddressUnknown,
+			addressReversed				= AsduAddressUnknown,
+			UNKNOWN_IOA					= ObjetUnavailable,
+			objAddrUnknown				= ObjetUnavailable,
+			UnknownCA					= RejectionActivation,
+			Negative_confirmation		= RejectionActivation,
+			localShutting				= RejectionActivation,
+			e_Counter_Interrogation_General = RejectionActivation,
+			InterrogedByStation			= RejectionActivation,
+			incorrectPassword			= RejectionActivation,
+
+			// Causes of the link, modem or session that no reply carries. They take numbers above
+			// the one-byte codes, so no reply is ever mapped to them.
+			connectionInUse				= 256,
+			incorrectPasswordSuc		= 257,
+			dialogueInProgess			= 258,
+			cancelConexion				= 259,
+			arpProblem					= 260,
+			generalCounterInterrogated	= 261,
+			Internal_Term_Station		= 262
 		}
 		
 		// Curves type 
@@ -42,7 +104,11 @@ namespace Iec870
 			Curve1 = 11,
 			Curve2 = 12,
 			SummaryCurve1 = 21,
-			SummaryCurve2 = 22
+			SummaryCurve2 = 22,
+			curva1 = Curve1,
+			curva2 = Curve2,
+			curva3 = SummaryCurve1,
+			curva4 = SummaryCurve2
 		}
 
 		// Download register type
@@ -50,7 +116,13 @@ namespace Iec870
 		{
 			Quadrants4WithR = 9,
 			Quadrants4WithoutR = 10,
-			Quadrants2 = 11
+			Quadrants2 = 11,
+			// Blocks of 8, 6 and 3 channels; the totals read instead are 1-8, 1-6 and 1-4.
+			downCurvaP = Quadrants4WithR,
+			downCurvaQ1 = Quadrants4WithoutR,
+			downCurvaQ2 = Quadrants2,
+			totalLoadCurve = Quadrants4WithoutR,
+			totalCurve = Quadrants2
 		}
 
 		//Curve download type
@@ -60,7 +132,90 @@ namespace Iec870
 			/// The explicit values 189 and 190 are protocol codes. Keep them.
 			/// </summary>
 			Absolutes	 = 189,
-			Incrementals = 190
+			Incrementals = 190,
+			direct		 = Absolutes,
+			lite		 = Absolutes,
+			retroactive	 = Incrementals
+		}
+
+		// Link frame start and end bytes (IEC 870-5-1 FT1.2): fixed frame, variable frame, end
+		public enum FrameStart
+		{
+			ERR1	 = 0x10,
+			VARIABLE = 0x68,
+			END		 = 0x16
+		}
+
+		// Length of a fixed link frame: 10 C A A CS 16
+		public enum FrameSiseLen
+		{
+			ERR1 = 6
+		}
+
+		// Byte positions in a fixed link frame
+		public enum FramePositionEnlace
+		{
+			START		= 0,
+			CONTROL		= 1,
+			ADDRESS_DEV	= 2
+		}
+
+		// Byte positions in a variable frame: 68 L L 68 C A A TI VSQ COT P P RA objects... CS 16
+		public enum FramePositionApp
+		{
+			LENGTH			 = 1,
+			LENGTH2			 = 2,
+			CONTROL			 = 4,
+			ADDRESS_DEV		 = 5,
+			ASDU			 = 7,
+			COD_AUX			 = 8,
+			CDT				 = 9,
+			PMEASURE_ADDRESS = 10,
+			INF_OBJ_DIR		 = 12
+		}
+
+		// Information object addresses (byte positions) of the data sent to the meter
+		public enum InfoObjectAddress
+		{
+			INF_CLAVE_CLIENTE1 = 13
+		}
+
+		// Application functions (type identification) sent to the meter
+		public enum FunctionAppToMeter
+		{
+			// No request is sent with this type, so SendFrame always polls for the reply.
+			READ_REGISTER			= 0,
+			OPEN_CONTRACT_SESSION	= 183,
+			CLOSE_CONTRACT_SESSION	= 187
+		}
+
+		// Record addresses
+		public enum StartAddress
+		{
+			ADR_LOAD_PROFILE = 11
+		}
+
+		// Link functions sent to the meter (PRM bit set)
+		public enum FunctionEnlaceToMeter
+		{
+			RESET_REMOTE_LINK	= 0x40,
+			REQUEST_STATUS		= 0x49
+		}
+
+		// Link functions of the meter's replies (low nibble of the control byte)
+		public enum FunctionEnlaceMeterToPc
+		{
+			CONFIRM		= 0,
+			REJECT		= 1,
+			NO_DATA		= 9,
+			STATUS_LINK	= 11,
+			ERR2		= 15
+		}
+
+		// Status of an exchange, as a cause-of-transmission byte
+		public static class CommunicationStatus
+		{
+			public const byte NOK = 0;
 		}
 
 		//Estructura principal de configuracion de la Tarifas
