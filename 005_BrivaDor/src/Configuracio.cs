@@ -1906,6 +1906,19 @@ namespace BrivaDor
         }
         #endregion
 
+        #region Tipus de connexio i de programa
+        /// <summary>
+        /// Canal de comunicacio guardat a Settings.tipoCom: 0 Rs232, 1 Modem, 2 LAN.
+        /// </summary>
+        public enum TipusConnexio { RS232 = 0, Modem = 1, Lan = 2 }
+
+        /// <summary>
+        /// Tipus de programa registrat (Configuracio.SoftType). AsexJunior nomes llegeix l'equip;
+        /// SINCO, WINCENTRAL i L97 tenen el seu propi arbre (CreaPrograma).
+        /// </summary>
+        public enum TipusSoft { Asexpert = 0, AsexJunior = 1, SINCO = 2, WINCENTRAL = 3, L97 = 4 }
+        #endregion
+
         #region Funcio d'error General
         /// <summary>
         /// Maps the last reply cause to a localized message and shows it unless the user cancelled

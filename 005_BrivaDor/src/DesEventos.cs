@@ -2,7 +2,6 @@ using System;
 using System.Collections;
 using System.IO.Ports;
 using Iec870;
-using BrivaDor.Control;
 using BrivaDor.Resources;
 using Utilities;
 

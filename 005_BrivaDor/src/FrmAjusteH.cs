@@ -334,4 +334,10 @@ namespace BrivaDor
             FrmPrincipal.guardarConfig = true;
         }
     }
+
+    /// <summary>
+    /// Mode de canvi d'hora guardat a temporalModeChangeSeasonal (l'equip accepta 1 o 2):
+    /// Seasonal = dates manuals, Standard = canvi automatic.
+    /// </summary>
+    public enum Seasonal_clock_change_mode { Seasonal = 1, Standard = 2 }
 }

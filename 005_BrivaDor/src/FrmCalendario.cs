@@ -9,7 +9,7 @@ namespace BrivaDor
   using System.Windows.Forms;
   using System.Runtime.InteropServices;
 
-  using Iec870.ProtocolIec870;
+  using static Iec870.ProtocolIec870;
   using Pabo.Calendar;
 
   using BrivaDor.Resources;

@@ -8,7 +8,6 @@ using System.IO.Ports;
 using System.Windows.Forms;
 using Iec870;
 using BrivaDor.Resources;
-using BrivaDor.CommonMethods;
 
 
 namespace BrivaDor

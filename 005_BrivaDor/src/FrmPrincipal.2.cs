@@ -1,53 +1,11 @@
 using System;
 using System.Windows.Forms;
-using BrivaDor.Pelneria;
 using BrivaDor.Resources;
 
 namespace BrivaDor
 {
     public partial class FrmPrincipal : Form
     {
-        #region Variables
-        
-        FrmUser frmUser = null;
-        FrmEnviar frmEnviar = null;
-        FrmRecibir frmRebre = null;
-        FrmTemporadas frmTemporades = null;
-        FrmFestivos frmFestivos = null;
-        FrmEspeciales frmEspeciales = null;
-        FrmPotencias frmPotencias = null;
-        FrmCierreMes frmCierreMes = null;
-        FrmEquipo frmEquipo = null;
-        FrmComunicaciones frmComunicaciones = null;
-        FrmCalidad frmCalidad = null;
-        FrmProtocolo frmProtocolo = null;
-        FrmCurva frmCurva = null;
-        FrmRelaciones frmRelaciones = null;
-        FrmSincro frmSincro = null;
-        FrmIdentificador frmIdentificador = null;
-        FrmHora frmHora = null;
-        FrmIcp frmIcp = null;
-        FrmSortides frmSortides = null;
-        FrmAjusteH frmAjusteH = null;
-        FrmCierres frmCierres = null;
-        FrmLatencia frmLatencia = null;
-        FrmBorrar frmBorrar = null;
-        FrmTgct frmTgct = null;
-
-        public static Boolean guardarConfig = false;
-        FrmDownload frmDownload = null;
-        FrmCoordenadas frmCoordenadas = null;
-        FrmInstantaneos frmInstanatenos = null;
-
-        // new SoftWatt
-        FrmTarCurso frmTarCurso = null;
-
-        public static string versioSoftware = "4.2.17.0";
-
-        public static Configuracio config;
-
-        #endregion
-
         #region Device comunication menu
 
         #region Receive

@@ -2,61 +2,12 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 using System.Data.SqlClient;
-using BrivaDor.BDConfiguracion;
 using BrivaDor.Resources;
 
 namespace BrivaDor
 {
     public partial class FrmPrincipal : Form
     {
-        #region Variables Globales
-
-        /// <summary>
-        /// Shared by every screen opened from this window: config.protocolIEC870 is handed to the
-        /// read and synchronise screens, and the idle timer and cancel button work on it.
-        /// </summary>
-        public static Configuracio config;
-
-        #endregion
-
-        #region Menú
-
-        private FrmEnviar frmEnviar = null;
-        private FrmRecibir frmRebre = null;
-        private FrmTemporadas frmTemporades = null;
-        private FrmFestivos frmFestivos = null;
-        private FrmEspeciales frmEspeciales = null;
-        private FrmPotencias frmPotencias = null;
-        private FrmCierreMes frmCierreMes = null;
-        private FrmEquipo frmEquipo = null;
-        private FrmComunicaciones frmComunicaciones = null;
-        private FrmCalidad frmCalidad = null;
-        private FrmProtocolo frmProtocolo = null;
-        private FrmCurva frmCurva = null;
-        private FrmRelaciones frmRelaciones = null;
-        private FrmSincro frmSincro = null;
-        private FrmIdentificador frmIdentificador = null;
-        private FrmHora frmHora = null;
-        private FrmIcp frmIcp = null;
-        private FrmSortides frmSortides = null;
-        private FrmAjusteH frmAjusteH = null;
-        private FrmCierres frmCierres = null;
-        private FrmLatencia frmLatencia = null;
-        private FrmBorrar frmBorrar = null;
-        private FrmTgct frmTgct = null;
-        private FrmDownload frmDownload = null;
-        private FrmCoordenadas frmCoordenadas = null;
-        private Params frmImpresio = null;
-        private FrmInstantaneos frmInstanatenos = null;
-        private FrmTarCurso frmTarCurso = null;
-        #endregion
-
-        /// <summary>
-        /// Counts elapsed idle time, not a wall-clock time. It starts from DateTime's minimum
-        /// value, so "mm:ss" shows 00:00 after a reset and rolls back to 00:00 after 60 minutes.
-        /// </summary>
-        private DateTime tempsInactiu;
-
         /// <summary>
         /// Opens the screen for the clicked node as an MDI child. Every click builds a new
         /// instance, so the fields only hold the last screen opened. A node name that matches
@@ -391,7 +342,7 @@ namespace BrivaDor
                         // The file is first parsed in full to check it, then reopened and read
                         // from the start. Its root tag must be SoftWattFile, or the report is
                         // refused.
-                        FileLibrary.XmlTagReader tagReader = new FileLibrary.XmlTagReader(Utils.xmlPath);
+                        XmlTagReader tagReader = new XmlTagReader(Utils.xmlPath);
 
                         if (tagReader.open())
                         {

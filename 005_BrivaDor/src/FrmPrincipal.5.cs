@@ -1,6 +1,5 @@
 using System;
 using System.Windows.Forms;
-using BrivaDor.Utilities;
 using CrystalDecisions.CrystalReports.Engine;
 using CrystalDecisions.Shared;
 using CrystalDecisions.Windows.Forms;

@@ -1,22 +1,12 @@
 using System;
 using Iec870;
 using System.Windows.Forms;
-using SerialPortLibrary;
+using SerialPortBrirovia;
 
 namespace BrivaDor
 {
     public partial class FrmPrincipal: Form
     {
-        /// <summary>
-        /// Appended to the window title after "v.".
-        /// </summary>
-        public static string versioSoftware = "4.2.17";
-        /// <summary>
-        /// Static, so every form shares this one configuration; the new button resets this same
-        /// object instead of creating another.
-        /// </summary>
-        public static Configuracio config = new Configuracio();
-
         #region Events
         private void tsbNou_Click(object sender, EventArgs e)
         {

@@ -10,9 +10,8 @@ using FileLibrary;
 using CrystalDecisions.Windows.Forms;
 using CrystalDecisions.CrystalReports.Engine;
 using CrystalDecisions.Shared;
-using BrivaDor.Modem;
-using BriroviaSerialPort;
-using Soft_Watt;
+using ModemBrirovia;
+using SerialPortBrirovia;
 using System.Net.Sockets;
 
 namespace BrivaDor
@@ -569,7 +568,7 @@ namespace BrivaDor
 
                 // Llama al Modem
                 config.protocolIEC870.commModem.PhoneNumber = BrivaDor.Properties.Settings.Default.numTelefono;
-                if (config.protocolIEC870.commModem.CallModem(ref msg))
+                if (config.protocolIEC870.commModem.CallModem(out msg))
                 {
                     tssplblModem.Text = BrivaDor.Resources.Resources_Language.frmPrincipal_msg9;
                     // After the call connects there is a pause of 2000 ms before the device check

@@ -5,10 +5,8 @@ namespace BrivaDor {
     using System.Data;
     using System.Data.SQLite;
     using System.Xml.Serialization;
-    using BrivaDor.Configuracio;
-    using BrivaDor.FuncionsDescarrega;
+    using static BrivaDor.Configuracio;
     using BrivaDor.Resources;
-    using BrivaDor.Configuracio.EquipsBrirovia;
 
     /// <summary>
     /// Excepción específica para manejar errores de descargas de datos.
@@ -53,7 +51,7 @@ namespace BrivaDor {
         /// <returns> True si la conexión a sido correcta, False en caso contrario.</returns>
         private bool ConectarBDUsuaris() {
             try {
-                string dbPath = Directory.GetCurrentDirectory() + "\\" + @"swlib.dll";
+                string dbPath = Path.Combine(Directory.GetCurrentDirectory(), @"swlib.dll");
                 string objectConnection = String.Format(@"Data Source={0};New=True;Version=3", dbPath);
 
                 pgConexioUsr = new SQLiteConnection();
@@ -62,6 +60,13 @@ namespace BrivaDor {
                 pgAdapterUsr = new SQLiteDataAdapter();
 
                 pgCreateDBCommandUsr = new SQLiteCommand();
+
+                // Un fitxer nou no te la taula d'usuaris: es crea la primera vegada.
+                pgCreateDBCommandUsr.Connection = pgConexioUsr;
+                pgCreateDBCommandUsr.CommandText = "CREATE TABLE IF NOT EXISTS config (nom VARCHAR(50) PRIMARY KEY, pass VARCHAR(50), tipoUsr SMALLINT)";
+                pgConexioUsr.Open();
+                pgCreateDBCommandUsr.ExecuteNonQuery();
+                pgConexioUsr.Close();
                 return true;
             }
             catch (Exception) {

@@ -1,0 +1,9 @@
+namespace BrivaDor
+{
+    /// <summary>
+    /// Atribut (nom i valor) d'un tag llegit per XmlTagReader.
+    /// </summary>
+    public class Attribute : Tag
+    {
+    }
+}
