@@ -1314,9 +1314,9 @@ namespace BrivaDor
             ndComunicaciones = new TreeNode();
             ndComunicaciones.Name = "ndComunicaciones";
             ndComunicaciones.Text = Resources_Language.nodo10;
-            // Inserting at index 1 into a freshly created node with no children works because
-            // Insert past the end appends the node.
-            ndConfigEquipo.Nodes.Insert(1, ndComunicaciones);
+            // The fresh node has no children, so the child is appended (Mono's Insert refuses an
+            // index past the end).
+            ndConfigEquipo.Nodes.Add(ndComunicaciones);
         }
 
         /// <summary>
@@ -1337,7 +1337,7 @@ namespace BrivaDor
             ndProtocol = new TreeNode();
             ndProtocol.Name = "ndProtocol";
             ndProtocol.Text = Resources_Language.nodo11;
-            ndConfigEquipo.Nodes.Insert(1, ndProtocol);
+            ndConfigEquipo.Nodes.Add(ndProtocol);
         }
 
         /// <summary>
@@ -1360,7 +1360,7 @@ namespace BrivaDor
             ndSortides = new TreeNode();
             ndSortides.Name = "ndSalidas";
             ndSortides.Text = Resources_Language.nodo12;
-            ndConfigEquipo.Nodes.Insert(1, ndSortides);
+            ndConfigEquipo.Nodes.Add(ndSortides);
         }
 
         #endregion

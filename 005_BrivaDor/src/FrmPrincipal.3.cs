@@ -223,9 +223,13 @@ namespace BrivaDor
             tsbConnect.Image = Properties.Resources.call_start;
             tsbConnect.Text = Resources_Language.txt_Conectar;
             tssplblStatus.Text = Resources_Language.txt_Desc1;
+            // Como al desconectar, quitamos los nodos de leer y enviar que puso la conexion.
+            treeConfig.Nodes[0].Remove();
+            if (Configuracio.SoftType != (byte)Configuracio.TipusSoft.AsexJunior) { treeConfig.Nodes[0].Remove(); }
             //Deshabilitamos los botones
             tsbRecibir.Enabled = false;
             tsbEnviar.Enabled = false;
+            tsbCancel.Enabled = false;
             // Both timers must stop here. Otherwise the hang-up would repeat every interval and
             // the seconds counter would keep running on a dead line.
             tmrColgar.Enabled = false;

@@ -627,7 +627,8 @@ namespace BrivaDor
             tsbObrir.Enabled = value;
             tsbGuardar.Enabled = value;
             tsbPc.Enabled = value;
-            tsbUsers.Enabled = value;
+            // Users stays off for a user without bit 10, as the constructor set it.
+            tsbUsers.Enabled = value && ((Configuracio.UserConnectat >> 10 & 1) == 1);
             tsbConnect.Enabled = value;
             tsbRecibir.Enabled = value;
             tsbEnviar.Enabled = value;
