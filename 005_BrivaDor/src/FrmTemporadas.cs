@@ -454,9 +454,9 @@ namespace BrivaDor
 
         private void cboTipoTemp_SelectionChangeCommitted(object sender, EventArgs e)
         {
-            // The combo position is stored as the season type, so the order of its items must
-            // match the type numbers used elsewhere, such as 1 and 2 in the calendar check.
-            tipoTemporada = (byte)cboTipoTemp.SelectedIndex;
+            // The season type is the combo position plus 1, the type numbers 1 and 2 used
+            // elsewhere, such as in the calendar check.
+            tipoTemporada = (byte)(cboTipoTemp.SelectedIndex + 1);
             // The existing rows were entered for the previous season type, so the table is emptied
             // when the type changes.
             grdTemporadas.Rows.Clear();                                 // esborrem tota la taula
