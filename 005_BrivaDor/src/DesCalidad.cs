@@ -6,11 +6,13 @@ using BrivaDor.Resources;
 namespace BrivaDor
 {
     /**\brief Classe derivada per a descarregar les incidències de qualitat (tancades o en curs)
+     * \version v0.1
      */
     class DesCalidad : GestionDescarga
     {
         /// <summary>
-        /// Kind of incident asked to the meter (the object byte of the request): 0, 1 or 2.
+        /// Object asked to the meter: 0 voltage out of limits (records kind;phase;start[;end]),
+        /// 1 lack of voltage (records phase;start[;end]).
         /// </summary>
         public int NumIncidencia
         {
@@ -20,7 +22,7 @@ namespace BrivaDor
             }
             set
             {
-                if (value < 0 || value > 2)
+                if (value < 0 || value > 1)
                     throw new ExcepcionDesCalidad();
 
                 numIncidencia = value;
@@ -45,20 +47,19 @@ namespace BrivaDor
 
                 if (Descargar(ThreadIEC870.FuncioFil.downCalidad))
                 {
-                    GuardarCabecera(Resources_Language.desCalidad1 + "\n");
+                    GuardarCabecera(Resources_Language.desCalidad1 + "\n" + Resources_Language.desCalidad2 + "\n");
                     GuardarPeriodo(Resources_Language.desCalidad10);
-                    GuardarCabecera(Resources_Language.desCalidad3 + "\n");
-                    GuardarDescarga(FrmPrincipal.config.protocolIEC870.GetDownQuality());
+                    GuardarIncidencies();
                 }
             }
             catch (Exception e)
             {
                 FrmMissatge frmMissatge = new FrmMissatge(e.Message);
                 frmMissatge.ShowDialog();
-                // With no incidents in the period the file still records the request.
+                // With no data for the period the file still records the request.
                 if (FrmPrincipal.config.causaTransmisio == ProtocolIec870.CauseTransmission.NOT_AVAILABLE_DATA)
                 {
-                    GuardarCabecera(Resources_Language.desCalidad1 + "\n");
+                    GuardarCabecera(Resources_Language.desCalidad1 + "\n" + Resources_Language.desCalidad2 + "\n");
                     GuardarPeriodo(Resources_Language.desCalidad11 + "\n");
                 }
             }
@@ -82,9 +83,8 @@ namespace BrivaDor
 
                 if (Descargar(ThreadIEC870.FuncioFil.downCalidadCurs))
                 {
-                    GuardarCabecera(Resources_Language.desCalidad2 + "\n");
-                    GuardarCabecera(Resources_Language.desCalidad4 + "\n");
-                    GuardarDescarga(FrmPrincipal.config.protocolIEC870.GetDownQuality());
+                    GuardarCabecera(Resources_Language.desCalidad1 + "\n" + Resources_Language.desCalidad3 + "\n");
+                    GuardarIncidencies();
                 }
             }
             catch (Exception e)
@@ -94,6 +94,43 @@ namespace BrivaDor
             }
 
             TancaSesioDescarga();
+        }
+
+        /**\brief Mètode per a guardar les incidències descarregades, amb la descripció si es demana
+         */
+        private void GuardarIncidencies()
+        {
+            ArrayList incidencies = FrmPrincipal.config.protocolIEC870.GetDownQuality();
+            if (incidencies.Count == 0)
+            {
+                GuardarCabecera(Resources_Language.desCalidad9 + "\n");
+                return;
+            }
+            ArrayList llista = new ArrayList();
+            foreach (object incidencia in incidencies)
+            {
+                if (Descripcion)
+                    llista.Add(incidencia + ";" + PosarDescripcio(incidencia.ToString()));
+                else
+                    llista.Add(incidencia);
+            }
+            GuardarDescarga(llista);
+        }
+
+        /**\brief Mètode per a posar la descripció d'una incidència
+         * \param incidencia: registre descarregat; el primer camp d'una de tensió fora de límits és el tipus
+         * \return string, descripció
+         */
+        private string PosarDescripcio(string incidencia)
+        {
+            if (NumIncidencia == 1)
+                return Resources_Language.desCalidad5;
+            string tipus = incidencia.Split(';')[0];
+            if (tipus == "1")
+                return Resources_Language.desCalidad6;
+            if (tipus == "2")
+                return Resources_Language.desCalidad7;
+            return Resources_Language.desCalidad12;
         }
     }
 }

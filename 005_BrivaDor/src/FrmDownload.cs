@@ -74,11 +74,10 @@ namespace BrivaDor
                 Resources_Language.frmDownload_event201, Resources_Language.frmDownload_event220,
                 Resources_Language.frmDownload_event223 });
 
-            // The index is DesCalidad.NumIncidencia.
+            // The index is DesCalidad.NumIncidencia: voltage out of limits, lack of voltage.
             cboIncidencia.Items.Clear();
             cboIncidencia.Items.Add(Resources_Language.frmDownload_inc1);
             cboIncidencia.Items.Add(Resources_Language.frmDownload_inc2);
-            cboIncidencia.Items.Add(Resources_Language.frmDownload_inc3);
         }
 
         private void InicialitzaForm()

@@ -28,7 +28,7 @@ namespace BrivaDor
         /// </summary>
         private void InitializeComponent()
         {
-            this.grpTablas = new System.Windows.Forms.GroupBox();
+            this.grpSortides = new System.Windows.Forms.GroupBox();
             this.grdSortides = new System.Windows.Forms.DataGridView();
             this.colSalida = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.colFuncio = new System.Windows.Forms.DataGridViewTextBoxColumn();
@@ -52,7 +52,7 @@ namespace BrivaDor
             this.nudInfo1 = new System.Windows.Forms.NumericUpDown();
             this.lblSub = new System.Windows.Forms.Label();
             this.nudInfo2 = new System.Windows.Forms.NumericUpDown();
-            this.lblSeg = new System.Windows.Forms.Label();
+            this.lblValseg = new System.Windows.Forms.Label();
             this.nudInfo3 = new System.Windows.Forms.NumericUpDown();
             this.lblCorriente = new System.Windows.Forms.Label();
             this.nudInfo4 = new System.Windows.Forms.NumericUpDown();
@@ -61,7 +61,7 @@ namespace BrivaDor
             this.grpConfigAstro = new System.Windows.Forms.GroupBox();
             this.lblTipo = new System.Windows.Forms.Label();
             this.cboManiobra = new System.Windows.Forms.ComboBox();
-            this.lblDia = new System.Windows.Forms.Label();
+            this.lblTipoDia = new System.Windows.Forms.Label();
             this.cboTipoDia = new System.Windows.Forms.ComboBox();
             this.lblModo = new System.Windows.Forms.Label();
             this.cboModo = new System.Windows.Forms.ComboBox();
@@ -82,14 +82,13 @@ namespace BrivaDor
             this.colDesp = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.colHora = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.grpDias = new System.Windows.Forms.GroupBox();
-            this.lblEsp = new System.Windows.Forms.Label();
+            this.lblDia = new System.Windows.Forms.Label();
             this.dtmEsp = new System.Windows.Forms.DateTimePicker();
             this.butAfegirDia = new System.Windows.Forms.Button();
             this.butEliminarDia = new System.Windows.Forms.Button();
             this.grdEspeciales = new System.Windows.Forms.DataGridView();
-            this.colNum = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.colEsp = new System.Windows.Forms.DataGridViewTextBoxColumn();
-            this.grpTablas.SuspendLayout();
+            this.grpSortides.SuspendLayout();
             this.grpConfig.SuspendLayout();
             this.grpFuncion.SuspendLayout();
             this.grpInfo.SuspendLayout();
@@ -109,15 +108,15 @@ namespace BrivaDor
             ((System.ComponentModel.ISupportInitialize)(this.grdEspeciales)).BeginInit();
             this.SuspendLayout();
             // 
-            // grpTablas
+            // grpSortides
             // 
-            this.grpTablas.BackColor = System.Drawing.Color.AliceBlue;
-            this.grpTablas.Controls.Add(this.grdSortides);
-            this.grpTablas.Location = new System.Drawing.Point(12, 12);
-            this.grpTablas.Name = "grpTablas";
-            this.grpTablas.Size = new System.Drawing.Size(736, 140);
-            this.grpTablas.TabIndex = 0;
-            this.grpTablas.TabStop = false;
+            this.grpSortides.BackColor = System.Drawing.Color.AliceBlue;
+            this.grpSortides.Controls.Add(this.grdSortides);
+            this.grpSortides.Location = new System.Drawing.Point(12, 12);
+            this.grpSortides.Name = "grpSortides";
+            this.grpSortides.Size = new System.Drawing.Size(736, 140);
+            this.grpSortides.TabIndex = 0;
+            this.grpSortides.TabStop = false;
             // 
             // grdSortides
             // 
@@ -326,7 +325,7 @@ namespace BrivaDor
             this.grpInfo.Controls.Add(this.nudInfo1);
             this.grpInfo.Controls.Add(this.lblSub);
             this.grpInfo.Controls.Add(this.nudInfo2);
-            this.grpInfo.Controls.Add(this.lblSeg);
+            this.grpInfo.Controls.Add(this.lblValseg);
             this.grpInfo.Controls.Add(this.nudInfo3);
             this.grpInfo.Controls.Add(this.lblCorriente);
             this.grpInfo.Controls.Add(this.nudInfo4);
@@ -378,13 +377,13 @@ namespace BrivaDor
             this.nudInfo2.Size = new System.Drawing.Size(100, 20);
             this.nudInfo2.TabIndex = 3;
             // 
-            // lblSeg
+            // lblValseg
             // 
-            this.lblSeg.AutoSize = true;
-            this.lblSeg.Location = new System.Drawing.Point(12, 80);
-            this.lblSeg.Name = "lblSeg";
-            this.lblSeg.Size = new System.Drawing.Size(100, 13);
-            this.lblSeg.TabIndex = 4;
+            this.lblValseg.AutoSize = true;
+            this.lblValseg.Location = new System.Drawing.Point(12, 80);
+            this.lblValseg.Name = "lblValseg";
+            this.lblValseg.Size = new System.Drawing.Size(100, 13);
+            this.lblValseg.TabIndex = 4;
             // 
             // nudInfo3
             // 
@@ -443,7 +442,7 @@ namespace BrivaDor
             this.grpConfigAstro.BackColor = System.Drawing.Color.AliceBlue;
             this.grpConfigAstro.Controls.Add(this.lblTipo);
             this.grpConfigAstro.Controls.Add(this.cboManiobra);
-            this.grpConfigAstro.Controls.Add(this.lblDia);
+            this.grpConfigAstro.Controls.Add(this.lblTipoDia);
             this.grpConfigAstro.Controls.Add(this.cboTipoDia);
             this.grpConfigAstro.Controls.Add(this.lblModo);
             this.grpConfigAstro.Controls.Add(this.cboModo);
@@ -478,13 +477,13 @@ namespace BrivaDor
             this.cboManiobra.Size = new System.Drawing.Size(150, 21);
             this.cboManiobra.TabIndex = 1;
             // 
-            // lblDia
+            // lblTipoDia
             // 
-            this.lblDia.AutoSize = true;
-            this.lblDia.Location = new System.Drawing.Point(12, 50);
-            this.lblDia.Name = "lblDia";
-            this.lblDia.Size = new System.Drawing.Size(100, 13);
-            this.lblDia.TabIndex = 2;
+            this.lblTipoDia.AutoSize = true;
+            this.lblTipoDia.Location = new System.Drawing.Point(12, 50);
+            this.lblTipoDia.Name = "lblTipoDia";
+            this.lblTipoDia.Size = new System.Drawing.Size(100, 13);
+            this.lblTipoDia.TabIndex = 2;
             // 
             // cboTipoDia
             // 
@@ -662,7 +661,7 @@ namespace BrivaDor
             // grpDias
             // 
             this.grpDias.BackColor = System.Drawing.Color.AliceBlue;
-            this.grpDias.Controls.Add(this.lblEsp);
+            this.grpDias.Controls.Add(this.lblDia);
             this.grpDias.Controls.Add(this.dtmEsp);
             this.grpDias.Controls.Add(this.butAfegirDia);
             this.grpDias.Controls.Add(this.butEliminarDia);
@@ -673,13 +672,13 @@ namespace BrivaDor
             this.grpDias.TabIndex = 5;
             this.grpDias.TabStop = false;
             // 
-            // lblEsp
+            // lblDia
             // 
-            this.lblEsp.AutoSize = true;
-            this.lblEsp.Location = new System.Drawing.Point(12, 24);
-            this.lblEsp.Name = "lblEsp";
-            this.lblEsp.Size = new System.Drawing.Size(100, 13);
-            this.lblEsp.TabIndex = 0;
+            this.lblDia.AutoSize = true;
+            this.lblDia.Location = new System.Drawing.Point(12, 24);
+            this.lblDia.Name = "lblDia";
+            this.lblDia.Size = new System.Drawing.Size(100, 13);
+            this.lblDia.TabIndex = 0;
             // 
             // dtmEsp
             // 
@@ -719,7 +718,6 @@ namespace BrivaDor
             this.grdEspeciales.BackgroundColor = System.Drawing.Color.AliceBlue;
             this.grdEspeciales.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
             this.grdEspeciales.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
-            this.colNum,
             this.colEsp});
             this.grdEspeciales.Location = new System.Drawing.Point(12, 50);
             this.grdEspeciales.MultiSelect = false;
@@ -729,12 +727,6 @@ namespace BrivaDor
             this.grdEspeciales.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
             this.grdEspeciales.Size = new System.Drawing.Size(344, 84);
             this.grdEspeciales.TabIndex = 4;
-            // 
-            // colNum
-            // 
-            this.colNum.Name = "colNum";
-            this.colNum.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;
-            this.colNum.Width = 60;
             // 
             // colEsp
             // 
@@ -755,7 +747,7 @@ namespace BrivaDor
             this.Controls.Add(this.grpInfo);
             this.Controls.Add(this.grpFuncion);
             this.Controls.Add(this.grpConfig);
-            this.Controls.Add(this.grpTablas);
+            this.Controls.Add(this.grpSortides);
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.Fixed3D;
             this.MaximizeBox = false;
             this.MinimizeBox = false;
@@ -772,8 +764,8 @@ namespace BrivaDor
             ((System.ComponentModel.ISupportInitialize)(this.nudDesp)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.grdManiobras)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.grdEspeciales)).EndInit();
-            this.grpTablas.ResumeLayout(false);
-            this.grpTablas.PerformLayout();
+            this.grpSortides.ResumeLayout(false);
+            this.grpSortides.PerformLayout();
             this.grpConfig.ResumeLayout(false);
             this.grpConfig.PerformLayout();
             this.grpFuncion.ResumeLayout(false);
@@ -792,7 +784,7 @@ namespace BrivaDor
 
         #endregion
 
-        private System.Windows.Forms.GroupBox grpTablas;
+        private System.Windows.Forms.GroupBox grpSortides;
         private System.Windows.Forms.DataGridView grdSortides;
         private System.Windows.Forms.DataGridViewTextBoxColumn colSalida;
         private System.Windows.Forms.DataGridViewTextBoxColumn colFuncio;
@@ -816,7 +808,7 @@ namespace BrivaDor
         private System.Windows.Forms.NumericUpDown nudInfo1;
         private System.Windows.Forms.Label lblSub;
         private System.Windows.Forms.NumericUpDown nudInfo2;
-        private System.Windows.Forms.Label lblSeg;
+        private System.Windows.Forms.Label lblValseg;
         private System.Windows.Forms.NumericUpDown nudInfo3;
         private System.Windows.Forms.Label lblCorriente;
         private System.Windows.Forms.NumericUpDown nudInfo4;
@@ -825,7 +817,7 @@ namespace BrivaDor
         private System.Windows.Forms.GroupBox grpConfigAstro;
         private System.Windows.Forms.Label lblTipo;
         private System.Windows.Forms.ComboBox cboManiobra;
-        private System.Windows.Forms.Label lblDia;
+        private System.Windows.Forms.Label lblTipoDia;
         private System.Windows.Forms.ComboBox cboTipoDia;
         private System.Windows.Forms.Label lblModo;
         private System.Windows.Forms.ComboBox cboModo;
@@ -846,12 +838,11 @@ namespace BrivaDor
         private System.Windows.Forms.DataGridViewTextBoxColumn colDesp;
         private System.Windows.Forms.DataGridViewTextBoxColumn colHora;
         private System.Windows.Forms.GroupBox grpDias;
-        private System.Windows.Forms.Label lblEsp;
+        private System.Windows.Forms.Label lblDia;
         private System.Windows.Forms.DateTimePicker dtmEsp;
         private System.Windows.Forms.Button butAfegirDia;
         private System.Windows.Forms.Button butEliminarDia;
         private System.Windows.Forms.DataGridView grdEspeciales;
-        private System.Windows.Forms.DataGridViewTextBoxColumn colNum;
         private System.Windows.Forms.DataGridViewTextBoxColumn colEsp;
     }
 }

@@ -34,7 +34,7 @@ namespace BrivaDor
         private void PosarTextes()
         {
             this.Text = Resources_Language.frmSortides;
-            grpTablas.Text = Resources_Language.frmSortides_grpTablas;
+            grpSortides.Text = Resources_Language.frmSortides;
             grdSortides.Columns[0].HeaderText = Resources_Language.frmSortides_col1;
             grdSortides.Columns[1].HeaderText = Resources_Language.frmSortides_col2;
             grdSortides.Columns[2].HeaderText = Resources_Language.frmSortides_col3;
@@ -50,17 +50,17 @@ namespace BrivaDor
             grpInfo.Text = Resources_Language.frmSortides_grpInfo;
             lblSob.Text = Resources_Language.frmSortides_lblSob;
             lblSub.Text = Resources_Language.frmSortides_lblSub;
-            lblSeg.Text = Resources_Language.frmSortides_lblSeg;
+            lblValseg.Text = Resources_Language.frmSortides_lblValseg;
             lblCorriente.Text = Resources_Language.frmSortides_lblCorriente;
             lblSegVal.Text = Resources_Language.frmSortides_lblSegVal;
             grpConfigAstro.Text = Resources_Language.frmSortides_grpConfigAstro;
             lblTipo.Text = Resources_Language.frmSortides_lblTipo;
-            lblDia.Text = Resources_Language.frmSortides_lblDia;
+            lblTipoDia.Text = Resources_Language.frmSortides_eti11;
             lblModo.Text = Resources_Language.frmSortides_lblModo;
             lblDesp.Text = Resources_Language.frmSortides_lblDesp;
             rdoPositivo.Text = Resources_Language.frmSortides_rdoPositivo;
             rdoNegativo.Text = Resources_Language.frmSortides_rdoNegativo;
-            lblHora.Text = Resources_Language.frmSortides_eti3;
+            lblHora.Text = Resources_Language.frmSortides_eti14;
             lblMan.Text = Resources_Language.frmSortides_lblMan;
             butAfegirMan.Text = Resources_Language.txt_Anadir;
             butEliminarMan.Text = Resources_Language.txt_Eliminar;
@@ -70,11 +70,10 @@ namespace BrivaDor
             grdManiobras.Columns[3].HeaderText = Resources_Language.frmSortides_colT4;
             grdManiobras.Columns[4].HeaderText = Resources_Language.frmSortides_colT5;
             grpDias.Text = Resources_Language.frmSortides_grpDias;
-            lblEsp.Text = Resources_Language.frmSortides_lblEsp;
+            lblDia.Text = Resources_Language.frmSortides_lblDia;
             butAfegirDia.Text = Resources_Language.txt_Anadir;
             butEliminarDia.Text = Resources_Language.txt_Eliminar;
             grdEspeciales.Columns[0].HeaderText = Resources_Language.frmSortides_colE1;
-            grdEspeciales.Columns[1].HeaderText = Resources_Language.frmSortides_colE2;
 
             cboFuncio.Items.Clear();
             cboFuncio.Items.AddRange(new object[] {
@@ -88,8 +87,8 @@ namespace BrivaDor
                 cboContracte.Items.Add(Resources_Language.txt_Contrato + " " + i);
             // TypeManeuver true, false.
             cboManiobra.Items.Clear();
-            cboManiobra.Items.Add(Resources_Language.frmSortides_eti1);
-            cboManiobra.Items.Add(Resources_Language.frmSortides_eti2);
+            cboManiobra.Items.Add(Resources_Language.txt_Activar);
+            cboManiobra.Items.Add(Resources_Language.txt_Desactivar);
             // TypeDay 0 to 3.
             cboTipoDia.Items.Clear();
             cboTipoDia.Items.Add(Resources_Language.frmSortides_cboTipo1);
@@ -239,7 +238,7 @@ namespace BrivaDor
                 sortida.Maneuver = maniobres;
                 sortida.NumEspecials = (ushort)grdEspeciales.Rows.Count;
                 for (int i = 0; i < grdEspeciales.Rows.Count; i++)
-                    sortida.SetDay((DateTime)grdEspeciales.Rows[i].Cells[1].Value, i);
+                    sortida.SetDay((DateTime)grdEspeciales.Rows[i].Cells[0].Value, i);
             }
             return sortida;
         }
@@ -285,13 +284,7 @@ namespace BrivaDor
 
         private void AfegirDia(DateTime dia)
         {
-            grdEspeciales.Rows.Add(grdEspeciales.Rows.Count + 1, dia);
-        }
-
-        private void NumeraDies()
-        {
-            for (int i = 0; i < grdEspeciales.Rows.Count; i++)
-                grdEspeciales.Rows[i].Cells[0].Value = i + 1;
+            grdEspeciales.Rows.Add(dia);
         }
         #endregion
 
@@ -365,7 +358,7 @@ namespace BrivaDor
         {
             foreach (DataGridViewRow fila in grdEspeciales.Rows)
             {
-                DateTime dia = (DateTime)fila.Cells[1].Value;
+                DateTime dia = (DateTime)fila.Cells[0].Value;
                 if (dia.Day == dtmEsp.Value.Day && dia.Month == dtmEsp.Value.Month)
                     return;
             }
@@ -378,7 +371,6 @@ namespace BrivaDor
             if (grdEspeciales.CurrentRow != null)
             {
                 grdEspeciales.Rows.Remove(grdEspeciales.CurrentRow);
-                NumeraDies();
                 ActivaFuncio();
             }
         }

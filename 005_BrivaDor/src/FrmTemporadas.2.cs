@@ -288,12 +288,12 @@ namespace BrivaDor
             FrmMissatge msg;
             if (BuscarTemporada(dtmInici.Value))
             {
-                msg = new FrmMissatge(Resources_Language.frmTemp_msg1);
+                msg = new FrmMissatge(Resources_Language.frmTemp_msg2);
                 msg.ShowDialog();
             }
             else if (grdTemporadas.Rows.Count >= 12)
             {
-                msg = new FrmMissatge(Resources_Language.frmTemp_msg2);
+                msg = new FrmMissatge(Resources_Language.frmTemp_msg3);
                 msg.ShowDialog();
             }
             else
@@ -317,6 +317,8 @@ namespace BrivaDor
                 grdTemporadas.Rows.Remove(grdTemporadas.CurrentRow);
                 FrmPrincipal.guardarConfig = true;
             }
+            else
+                new FrmMissatge(Resources_Language.frmTemp_msg4).ShowDialog();
         }
 
         private void butEsborrar_Click(object sender, EventArgs e)
@@ -326,6 +328,8 @@ namespace BrivaDor
                 grdTemporadas.Rows.Remove(grdTemporadas.CurrentRow);
                 FrmPrincipal.guardarConfig = true;
             }
+            else
+                new FrmMissatge(Resources_Language.frmTemp_msg4).ShowDialog();
         }
     }
 }
