@@ -609,6 +609,7 @@ namespace Iec870
 
         public bool RequestUpgradeBlocks()
         {
+            this.txBuffer = new byte[15];
             return this.SendFrame(0xe8, 0, 0, 5, this.directionDeviceUpgrade);
         }
 

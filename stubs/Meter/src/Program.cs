@@ -1,11 +1,11 @@
 // Stand-in for the electricity meter device: listens on 127.0.0.1 over TCP (and UDP when asked),
 // as the program's LAN link reaches a meter.
 //
-//   mono Meter.exe <port> [udp] [key=N] [link=N] [point=N] [trace]
+//   mono Meter.exe [port] [udp] [key=N] [link=N] [point=N] [trace]
 //
-// TCP always; with "udp" also UDP on the same port (one frame per datagram). key, link and point
-// are the access key, link address and measure point the meter starts with (2, 1, 1: the
-// program's defaults). "trace" prints every frame.
+// TCP always; with "udp" also UDP on the same port (one frame per datagram). port, key, link and
+// point default to what the program's settings send by default: 2404, 1, 1, 1. "trace" prints
+// every frame.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -71,6 +71,7 @@ namespace Meter
         {
             using (client)
             {
+                client.NoDelay = true;
                 NetworkStream xarxa = client.GetStream();
                 Enllac enllac = new Enllac(comptador);
                 List<byte> rebuts = new List<byte>();
@@ -124,10 +125,12 @@ namespace Meter
     {
         static int Main(string[] args)
         {
-            int port;
-            if (args.Length < 1 || !int.TryParse(args[0], out port))
+            int port = 2404;
+            if (args.Length > 0 && args[0].All(char.IsDigit))
+                port = int.Parse(args[0]);
+            else if (args.Any(a => a != "udp" && a != "trace" && !a.Contains("=")))
             {
-                Console.Error.WriteLine("usage: mono Meter.exe <port> [udp] [key=N] [link=N] [point=N] [trace]");
+                Console.Error.WriteLine("usage: mono Meter.exe [port] [udp] [key=N] [link=N] [point=N] [trace]");
                 return 1;
             }
             Func<string, uint, uint> opcio = (nom, omissio) =>
@@ -135,12 +138,12 @@ namespace Meter
                 string a = args.FirstOrDefault(x => x.StartsWith(nom + "="));
                 return a == null ? omissio : uint.Parse(a.Substring(nom.Length + 1));
             };
-            Comptador comptador = new Comptador(opcio("key", 2), (ushort)opcio("link", 1), (ushort)opcio("point", 1));
+            Comptador comptador = new Comptador(opcio("key", 1), (ushort)opcio("link", 1), (ushort)opcio("point", 1));
             bool ambUdp = args.Contains("udp");
             Servidor servidor = new Servidor(comptador, port, ambUdp) { Traca = args.Contains("trace") };
             servidor.Inicia();
             Console.WriteLine("Meter stand-in on 127.0.0.1:" + servidor.Port + (ambUdp ? " TCP and UDP" : " TCP")
-                + ", link address " + comptador.AdrEnllac + ", measure point " + comptador.AdrPunt + ", key " + opcio("key", 2));
+                + ", link address " + comptador.AdrEnllac + ", measure point " + comptador.AdrPunt + ", key " + opcio("key", 1));
             Thread.Sleep(Timeout.Infinite);
             return 0;
         }
