@@ -311,7 +311,7 @@ namespace BrivaDor
                 Utils.end = false;
                 Utils.endWindow = true;
                 Utils.report = null;
-                Utils.report = new FileLibrary.meteringReport("");
+                Utils.report = new meteringReport("");
                 Utils.progressValue = 0;
 
                 Utils.xmlPath = System.IO.Directory.GetCurrentDirectory() + "\\tempSoft.xml";

@@ -79,10 +79,9 @@ namespace CrystalDecisions.Windows.Forms
             g.TranslateTransform(AutoScrollPosition.X + PageMargin, AutoScrollPosition.Y + PageMargin);
             g.FillRectangle(Brushes.White, new Rectangle(Point.Empty, PageSize()));
             using (Font bold = new Font(Font, FontStyle.Bold))
-            using (StringFormat format = new StringFormat(StringFormatFlags.NoWrap))
+            using (StringFormat format = new StringFormat())
             {
                 format.LineAlignment = StringAlignment.Center;
-                format.Trimming = StringTrimming.EllipsisCharacter;
                 foreach (ReportObject item in Objects)
                 {
                     if (item.Width <= 0)
@@ -96,6 +95,17 @@ namespace CrystalDecisions.Windows.Forms
                     }
                     TextObject text = (TextObject)item;
                     format.Alignment = text.Centred ? StringAlignment.Center : StringAlignment.Near;
+                    // A box of two lines or more wraps its text; a lower one keeps it on one line.
+                    if (area.Height >= 2 * Font.Height)
+                    {
+                        format.FormatFlags = StringFormatFlags.LineLimit;
+                        format.Trimming = StringTrimming.EllipsisWord;
+                    }
+                    else
+                    {
+                        format.FormatFlags = StringFormatFlags.NoWrap;
+                        format.Trimming = StringTrimming.EllipsisCharacter;
+                    }
                     g.DrawString(text.Text, text.Bold ? bold : Font, Brushes.Black, area, format);
                 }
             }
