@@ -47,13 +47,14 @@ namespace Meter
         /// </summary>
         public byte[] Tracta(byte[] t)
         {
-            // Addresses written during a session take effect in the next one.
-            if (!Sessio)
+            // Addresses written during a session take effect when the next one starts (the poll
+            // for the logout's reply still goes to the old address).
+            bool fixa = t[0] == INICI_FIXA;
+            if (!Sessio && !(fixa && (t[1] & 0x0F) == 0x0B))
             {
                 Adr = comptador.AdrEnllac;
                 Punt = comptador.AdrPunt;
             }
-            bool fixa = t[0] == INICI_FIXA;
             int p = fixa ? 1 : 4;
             byte control = t[p];
             ushort adr = (ushort)(t[p + 1] | t[p + 2] << 8);

@@ -59,10 +59,12 @@ namespace Meter
         {
             new Thread(() =>
             {
+                // A closed socket ends the thread; anything else ends only that connection.
                 try { feina(); }
                 catch (SocketException) { }
                 catch (ObjectDisposedException) { }
                 catch (System.IO.IOException) { }
+                catch (Exception e) { Console.Error.WriteLine(e); }
             }) { IsBackground = true }.Start();
         }
 
