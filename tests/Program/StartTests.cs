@@ -1,0 +1,117 @@
+using System;
+using System.IO;
+using System.Reflection;
+using System.Windows.Forms;
+using BrivaDor;
+using Xunit;
+
+namespace Tests.Program
+{
+    /// <summary>
+    /// The start as Program.Main joins it, behind the licence check: the main window after a
+    /// login, the login itself against the users database, and New on the toolbar.
+    /// </summary>
+    [Collection("Forms")]
+    public class StartTests
+    {
+        static T Camp<T>(object o, string nom)
+        {
+            return (T)o.GetType().GetField(nom, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
+        }
+
+        [Fact]
+        public void MainWindowAfterLoginShowsToolbarAndTree()
+        {
+            Configuracio.UserConnectat = 0x3FF;   // every right except Users (bit 10)
+            Configuracio.SoftType = 0;
+            var frm = new FrmPrincipal();
+            try
+            {
+                frm.Show();
+                Application.DoEvents();
+                var toolbar = Camp<ToolStrip>(frm, "toolMenuPrincipal");
+                Assert.True(toolbar.Visible);
+                Assert.Equal(11, toolbar.Items.Count);
+                Assert.True(Camp<ToolStripButton>(frm, "tsbConnect").Enabled);
+                Assert.False(Camp<ToolStripButton>(frm, "tsbUsers").Enabled);
+                var tree = Camp<TreeView>(frm, "treeConfig");
+                Assert.True(tree.Visible);
+                Assert.Equal(3, tree.Nodes.Count);
+                Assert.Equal(16, tree.Nodes[0].Nodes.Count);
+                Assert.Equal(7, tree.Nodes[0].Nodes[0].Nodes.Count);
+                Assert.False(string.IsNullOrEmpty(tree.Nodes[0].Nodes[0].Nodes[0].Text));
+                Assert.True(FrmPrincipal.config.iecFil.IsAlive);
+            }
+            finally
+            {
+                frm.Close();
+            }
+            // Closing the window stops the communication thread.
+            Assert.Null(FrmPrincipal.config.iecFil);
+        }
+
+        [Fact]
+        public void LoginChecksUserAndPasswordInTheUsersDatabase()
+        {
+            string dir = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
+            Directory.CreateDirectory(dir);
+            string cwd = Directory.GetCurrentDirectory();
+            Directory.SetCurrentDirectory(dir);
+            try
+            {
+                Type tipusSql = typeof(FrmPrincipal).Assembly.GetType("BrivaDor.Sql");
+                object sql = Activator.CreateInstance(tipusSql, true);
+                var usuari = new Configuracio.structUser { nomUser = "oper", passUser = "clau", tipoUsr = 0x203 };
+                // A new file has no users table until the program creates it.
+                Assert.True((bool)tipusSql.GetMethod("InsertUser").Invoke(sql, new object[] { usuari }));
+
+                tipusSql.GetMethod("IniciarBDUsuaris").Invoke(sql, null);
+                MethodInfo comprova = tipusSql.GetMethod("ComprovaUsuari");
+                object[] dades = { "oper", "clau", 0u };
+                Assert.True((bool)comprova.Invoke(sql, dades));
+                Assert.Equal(0x203u, (uint)dades[2]);
+
+                dades = new object[] { "oper", "clav", 0u };
+                Assert.False((bool)comprova.Invoke(sql, dades));
+                Assert.Equal(0u, (uint)dades[2]);
+            }
+            finally
+            {
+                Directory.SetCurrentDirectory(cwd);
+                Directory.Delete(dir, true);
+            }
+        }
+
+        [Fact]
+        public void NewRestoresTheDefaultsAfterAChange()
+        {
+            Configuracio.UserConnectat = 2047;
+            Configuracio.SoftType = 0;
+            var frm = new FrmPrincipal();
+            try
+            {
+                frm.Show();
+                Application.DoEvents();
+                string titol = frm.Text;
+                FrmPrincipal.config.temporalSynchroClock = 2;
+                FrmPrincipal.config.temporalModeChangeSeasonal = 1;
+                FrmPrincipal.config.temporalTar[0].NumHoliday = 5;
+                FrmPrincipal.config.temporalPrimaryV = 1;
+                frm.Text = "setup.xml";
+
+                Camp<ToolStripButton>(frm, "tsbNou").PerformClick();
+
+                Assert.Equal(1, FrmPrincipal.config.temporalSynchroClock);
+                Assert.Equal(2, FrmPrincipal.config.temporalModeChangeSeasonal);
+                Assert.Equal(0, FrmPrincipal.config.temporalTar[0].NumHoliday);
+                Assert.Equal(4000u, FrmPrincipal.config.temporalPrimaryV);
+                Assert.Equal(titol, frm.Text);
+                Assert.EndsWith(" v.4.2.17", frm.Text);
+            }
+            finally
+            {
+                frm.Close();
+            }
+        }
+    }
+}
