@@ -233,7 +233,7 @@ namespace Iec870
                     index = (byte) (index + 1);
                     // Only the first two characters are sent, so the returned array needs at least
                     // two.
-                    chArray2 = this.GetCodeSeldatra();
+                    chArray2 = this.GetCodeUnesa();
                     this.txBuffer[index] = Convert.ToByte(chArray2[0]);
                     index = (byte) (index + 1);
                     this.txBuffer[index] = Convert.ToByte(chArray2[1]);
@@ -609,6 +609,7 @@ namespace Iec870
 
         public bool RequestUpgradeBlocks()
         {
+            this.txBuffer = new byte[15];
             return this.SendFrame(0xe8, 0, 0, 5, this.directionDeviceUpgrade);
         }
 
