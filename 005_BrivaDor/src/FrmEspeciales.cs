@@ -354,9 +354,10 @@ namespace BrivaDor
 
         /// <summary>
         /// The screen is written back to the temporary tariff on close, so edits survive after the
-        /// form is gone.
+        /// form is gone. This runs while closing: under Mono an MDI child's grids are already empty
+        /// by FormClosed.
         /// </summary>
-        private void FrmEspeciales_FormClosed(object sender, FormClosedEventArgs e)
+        private void FrmEspeciales_FormClosing(object sender, FormClosingEventArgs e)
         {
             ModificaVarTemporal();
         }

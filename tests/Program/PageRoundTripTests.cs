@@ -167,6 +167,27 @@ namespace Tests.Program
         }
 
         [Fact]
+        public void Especiales_closed_in_the_main_window_keeps_its_days()
+        {
+            Configuracio config = NewConfig();
+            using (Form principal = new Form())
+            {
+                principal.IsMdiContainer = true;
+                principal.Show();
+                FrmEspeciales frm = new FrmEspeciales();
+                frm.MdiParent = principal;
+                frm.Show();
+                Find<DateTimePicker>(frm, "dtmEspecial").Value = new DateTime(2025, 8, 15);
+                Find<Button>(frm, "butAfegir").PerformClick();
+                // Closing an MDI child is how FrmPrincipal leaves a screen.
+                frm.Close();
+                Assert.Equal(1, config.temporalTar[0].NumSpecialDay);
+                Assert.Equal(new DateTime(2025, 8, 15), config.temporalTar[0].SpecialDay[0].DateConfig);
+                Assert.Equal(1, config.temporalTar[0].NumProfileSpecial);
+            }
+        }
+
+        [Fact]
         public void TarCurso_shows_the_records_read()
         {
             Configuracio config = NewConfig();
