@@ -11,7 +11,7 @@ namespace Tests.Program
     /// The start as Program.Main joins it, behind the licence check: the main window after a
     /// login, the login itself against the users database, and New on the toolbar.
     /// </summary>
-    [Collection("Forms")]
+    [Collection("FrmPrincipal.config")]
     public class StartTests
     {
         static T Camp<T>(object o, string nom)
