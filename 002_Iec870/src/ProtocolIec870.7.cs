@@ -39,7 +39,6 @@ namespace Iec870
 			// no answer (0).
 			allocationTaken				= DemandRequest,
 			REQUESTED					= DemandRequest,
-			causeUndefined				= DemandRequest,
 			R5							= DemandRequest,
 			InrogenBackground			= DemandRequest,
 			Requested_by_general_interrogation = DemandRequest,
@@ -49,6 +48,9 @@ namespace Iec870
 			e_CP56Time2a_Trigged		= Activation,
 			CauseInActivationConfirmation = Activation,
 			ActivationCon				= ActivationConfirm,
+			// The general message (Configuracio.TrataCausaTransmisioGeneral) answers a confirmed
+			// write with Info5 as it does a read.
+			causeUndefined				= ActivationConfirm,
 			Activation_termination		= ActivationConfirm,
 			zDecreixent					= ActivationConfirm,
 			e_spontaneous				= ActivationConfirm,
