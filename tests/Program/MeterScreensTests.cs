@@ -1,41 +1,30 @@
 using System;
 using System.Collections.Generic;
-using System.Configuration;
 using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using BrivaDor;
-using Meter;
 using Xunit;
 
 namespace Tests.Program
 {
     /// <summary>
     /// FrmSortides, FrmTemporadas and FrmDownload opened from their tree nodes in FrmPrincipal,
-    /// whose LAN settings point at the meter's stand-in on a free port of 127.0.0.1; Send and
-    /// Receive are the toolbar buttons.
+    /// started with the LAN settings of MeterLan (the meter's stand-in on 127.0.0.1) and
+    /// connected; Send and Receive are the toolbar buttons.
     /// </summary>
     [Collection("FrmPrincipal.config")]
     public class MeterScreensTests : IDisposable
     {
-        private readonly Servidor meter = new Servidor(new Comptador(), 0, false);
-        private readonly ApplicationSettingsBase settings;
+        private readonly MeterLan lan = new MeterLan();
         private readonly FrmPrincipal principal;
         private readonly Timer tancaMissatges = new Timer { Interval = 50 };
         private readonly List<string> missatges = new List<string>();
 
         public MeterScreensTests()
         {
-            meter.Inicia();
-            settings = (ApplicationSettingsBase)typeof(FrmPrincipal).Assembly.GetType("BrivaDor.Properties.Settings")
-                .GetProperty("Default", BindingFlags.Public | BindingFlags.Static).GetValue(null);
-            settings["tipoCom"] = (byte)2;
-            settings["ip"] = "127.0.0.1";
-            settings["ipPort"] = (ulong)meter.Port;
-            settings["protocolo"] = 0;
             Configuracio.UserConnectat = 2047;
-            FrmPrincipal.config = new Configuracio();
             principal = new FrmPrincipal();
             principal.Show();
             // The pages report each exchange in a message box; it is read and closed.
@@ -56,10 +45,8 @@ namespace Tests.Program
         {
             tancaMissatges.Stop();
             FrmPrincipal.guardarConfig = false;
-            FrmPrincipal.config.protocolIEC870.filActiu = false;
             principal.Dispose();
-            meter.Atura();
-            settings.Reload();
+            lan.Dispose();
         }
 
         static T Find<T>(Control form, string name) where T : Control
