@@ -46,6 +46,8 @@ namespace Tests.Program
         {
             if (Config != null)
                 Atura();
+            // A window of an earlier start is gone: no frame log to write to.
+            FrmPrincipal.tramas = null;
             Config = FrmPrincipal.config = new Configuracio();
             Config.SetupOmisio();
             Config.InicialitzaComunicacions();
