@@ -598,13 +598,13 @@ namespace BrivaDor
 
         private void cboSentitEner_SelectedIndexChanged(object sender, EventArgs e)
         {
-            if (cboSentitEner.SelectedIndex == 0)           // si s'ha seleccionat la importació
+            if (cboSentitEner.SelectedIndex == 0)           // si el sentit no està programat
             {
                 // The contract state is switched according to the energy direction: false for
-                // import, true for any other choice.
+                // direction 0 (not programmed), true for import or export.
                 EstatContracte(false);
             }
-            else                                           // si s'ha seleccionat la exportació
+            else                                           // si s'ha seleccionat importació o exportació
             {
                 EstatContracte(true);
             }
