@@ -12,7 +12,8 @@ namespace Tests.Program
     /// <summary>
     /// FrmSortides, FrmTemporadas and FrmDownload opened from their tree nodes in FrmPrincipal,
     /// started with the LAN settings of MeterLan (the meter's stand-in on 127.0.0.1) and
-    /// connected; Send and Receive are the toolbar buttons.
+    /// connected; Send and Receive are the toolbar buttons. Also the main window's own jobs on that
+    /// link: Connect and Disconnect, and a Send refused to a user without the permission bit.
     /// </summary>
     [Collection("FrmPrincipal.config")]
     public class MeterScreensTests : IDisposable
@@ -165,6 +166,36 @@ namespace Tests.Program
             {
                 Directory.Delete(dir, true);
             }
+        }
+
+        [Fact]
+        public void Connect_adds_the_read_and_send_nodes_and_Disconnect_takes_them_off()
+        {
+            TreeNodeCollection nodes = Find<TreeView>(principal, "treeConfig").Nodes;
+            Assert.Equal(new[] { "ndLeerConfig", "ndEnviarConfig" }, new[] { nodes[0].Name, nodes[1].Name });
+            Assert.True(Obre<FrmRecibir>("ndLeerConfig").Visible);
+            Boto("tsbConnect");
+            Assert.Empty(nodes.Find("ndLeerConfig", false));
+            Assert.Empty(nodes.Find("ndEnviarConfig", false));
+            Assert.False(principal.Controls.OfType<ToolStrip>().Single(t => t.Name == "toolMenuPrincipal").Items["tsbRecibir"].Enabled);
+            Assert.Equal(new[] { "Desconectado del equipo." }, missatges);
+            Boto("tsbConnect");
+            Assert.Equal("ndEnviarConfig", nodes[1].Name);
+        }
+
+        [Fact]
+        public void Send_is_refused_to_a_user_without_the_permission_bit()
+        {
+            FrmPotencias frm = Obre<FrmPotencias>("ndPotContratada");
+            Find<CheckBox>(frm, "chkTarifa4").Checked = true;
+            Find<NumericUpDown>(frm, "nudPotencia4").Value = 7;
+            Configuracio.UserConnectat = 2047u & ~(1u << 9);
+            Boto("tsbEnviar");
+            Assert.Equal(new[] { "No tiene permiso para enviar estos datos." }, missatges);
+
+            Configuracio.UserConnectat = 2047;
+            Boto("tsbRecibir");
+            Assert.False(Find<CheckBox>(frm, "chkTarifa4").Checked);
         }
     }
 }

@@ -17,12 +17,12 @@ namespace Tests.Program
     [Collection("FrmPrincipal.config")]
     public class SettingScreensLanTests
     {
-        static T Find<T>(Control form, string name) where T : Control
+        internal static T Find<T>(Control form, string name) where T : Control
         {
             return (T)form.Controls.Find(name, true)[0];
         }
 
-        static void Envia(MeterLan lan, Action modifica, Action setup, Func<Configuracio, bool> escriu)
+        internal static void Envia(MeterLan lan, Action modifica, Action setup, Func<Configuracio, bool> escriu)
         {
             modifica();
             setup();
@@ -31,7 +31,7 @@ namespace Tests.Program
             lan.Config.TancaSesio();
         }
 
-        static void Rep(Configuracio config, Func<Configuracio, bool> llegeix, Action actualitza, Action visualitza)
+        internal static void Rep(Configuracio config, Func<Configuracio, bool> llegeix, Action actualitza, Action visualitza)
         {
             Assert.True(config.IniSesio());
             Assert.True(llegeix(config));
@@ -41,7 +41,7 @@ namespace Tests.Program
         }
 
         // A screen shown as the program shows it, closed after use.
-        static void Obert<T>(Action<T> fes) where T : Form, new()
+        internal static void Obert<T>(Action<T> fes) where T : Form, new()
         {
             T frm = new T();
             frm.Show();
@@ -61,7 +61,7 @@ namespace Tests.Program
             control.GetType().GetMethod(onEvent, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(control, new object[] { e });
         }
 
-        static void Contracte2(Form frm)
+        internal static void Contracte2(Form frm)
         {
             ComboBox cbo = Find<ComboBox>(frm, "cboContrato");
             cbo.SelectedIndex = 1;
