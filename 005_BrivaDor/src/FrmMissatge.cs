@@ -47,12 +47,12 @@ namespace BrivaDor
 
         /// <summary>
         /// El fil de comunicacions tambe mostra missatges: en aquest cas la finestra es mostra
-        /// des del fil de la finestra principal, que la te en marxa.
+        /// des del fil de la finestra principal (el de FrmPrincipal.tramas), que la te en marxa.
         /// </summary>
         public new DialogResult ShowDialog()
         {
-            Form principal = (Application.OpenForms.Count > 0) ? Application.OpenForms[0] : null;
-            if (principal != null && principal.InvokeRequired)
+            TextBox principal = FrmPrincipal.tramas;
+            if (principal != null && principal.IsHandleCreated && principal.InvokeRequired)
             {
                 return (DialogResult)principal.Invoke(new Func<DialogResult>(base.ShowDialog));
             }
