@@ -174,7 +174,7 @@ namespace Pabo.Calendar
             Color border = Color.Empty;
             if (item != null)
                 back = item.BackColor1;
-            if (day == focused)
+            if (day == focused && SelectionMode != mcSelectionMode.None)
             {
                 back = month.Colors.Focus.BackColor;
                 border = month.Colors.Focus.Border;
