@@ -8,7 +8,7 @@ using Xunit;
 
 namespace Tests.Program
 {
-    [Collection("Program")]
+    [Collection("FrmPrincipal.config")]
     public class CalendarHoraTests
     {
         private static T Camp<T>(object form, string nom)

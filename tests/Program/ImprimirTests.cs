@@ -7,7 +7,7 @@ using Xunit;
 
 namespace Tests.Program
 {
-    [Collection("Program")]
+    [Collection("FrmPrincipal.config")]
     public class ImprimirTests
     {
         [Fact]
