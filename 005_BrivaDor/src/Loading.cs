@@ -31,6 +31,9 @@ namespace BrivaDor
                 Thread.Sleep(30);
             } while (!Utils.endThread);
             Close();
+            // This thread runs no message loop that would finish the close, so the window is
+            // destroyed here.
+            Dispose();
         }
     }
 }

@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using BrivaDor;
@@ -60,6 +61,8 @@ namespace Tests.Program
                 temps.Stop();
 
                 Assert.True(vist);
+                // The progress window has gone once the report was shown.
+                Assert.DoesNotContain(Application.OpenForms.Cast<Form>(), f => f is Loading);
                 ReportObjects objectes = Utils.report.CrystalReport11.ReportDefinition.ReportObjects;
                 Assert.Equal("12345678", ((TextObject)objectes["serial"]).Text);
                 Assert.Equal("Companyia", ((TextObject)objectes["CiaElecC"]).Text);
