@@ -6,6 +6,7 @@ using System.Reflection;
 using System.Windows.Forms;
 using BrivaDor;
 using Xunit;
+using static Tests.Program.SettingScreensLanTests;
 
 namespace Tests.Program
 {
@@ -48,11 +49,6 @@ namespace Tests.Program
             FrmPrincipal.guardarConfig = false;
             principal.Dispose();
             lan.Dispose();
-        }
-
-        static T Find<T>(Control form, string name) where T : Control
-        {
-            return (T)form.Controls.Find(name, true)[0];
         }
 
         private T Obre<T>(string node) where T : Form

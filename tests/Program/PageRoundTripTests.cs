@@ -5,6 +5,7 @@ using System.Windows.Forms;
 using BrivaDor;
 using Iec870;
 using Xunit;
+using static Tests.Program.SettingScreensLanTests;
 
 namespace Tests.Program
 {
@@ -16,17 +17,12 @@ namespace Tests.Program
     [Collection("FrmPrincipal.config")]
     public class PageRoundTripTests
     {
-        static Configuracio NewConfig()
+        internal static Configuracio NewConfig()
         {
             FrmPrincipal.config = new Configuracio();
             FrmPrincipal.config.SetupOmisio();
             FrmPrincipal.config.protocolIEC870 = new ThreadIEC870("LanBrirovia");
             return FrmPrincipal.config;
-        }
-
-        static T Find<T>(Control form, string name) where T : Control
-        {
-            return (T)form.Controls.Find(name, true)[0];
         }
 
         [Fact]

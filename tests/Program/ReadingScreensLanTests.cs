@@ -3,6 +3,7 @@ using System.Reflection;
 using System.Windows.Forms;
 using BrivaDor;
 using Xunit;
+using static Tests.Program.SettingScreensLanTests;
 
 namespace Tests.Program
 {
@@ -14,10 +15,6 @@ namespace Tests.Program
     [Collection("FrmPrincipal.config")]
     public class ReadingScreensLanTests
     {
-        static T Find<T>(Control form, string name) where T : Control
-        {
-            return (T)form.Controls.Find(name, true)[0];
-        }
 
         // FrmInstantaneos keeps its page members internal to the program.
         static void Interna(Form frm, string metode)

@@ -56,7 +56,7 @@ namespace Tests.Program
         }
 
         // Raises an event the way the user does (DropDownClosed, CellClick...).
-        static void User(Control control, string onEvent, EventArgs e)
+        internal static void User(Control control, string onEvent, EventArgs e)
         {
             control.GetType().GetMethod(onEvent, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(control, new object[] { e });
         }

@@ -5,6 +5,8 @@ using System.Windows.Forms;
 using BrivaDor;
 using Iec870;
 using Xunit;
+using static Tests.Program.PageRoundTripTests;
+using static Tests.Program.SettingScreensLanTests;
 
 namespace Tests.Program
 {
@@ -16,24 +18,7 @@ namespace Tests.Program
     [Collection("FrmPrincipal.config")]
     public class SortidesTemporadasTests
     {
-        static Configuracio NewConfig()
-        {
-            FrmPrincipal.config = new Configuracio();
-            FrmPrincipal.config.SetupOmisio();
-            FrmPrincipal.config.protocolIEC870 = new ThreadIEC870("LanBrirovia");
-            return FrmPrincipal.config;
-        }
 
-        static T Find<T>(Control form, string name) where T : Control
-        {
-            return (T)form.Controls.Find(name, true)[0];
-        }
-
-        // Raises an event the way the user does (SelectionChangeCommitted, MouseClick...).
-        static void User(Control control, string onEvent, EventArgs e)
-        {
-            control.GetType().GetMethod(onEvent, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(control, new object[] { e });
-        }
 
         [Fact]
         public void Sortides_outputs_reach_the_protocol_and_read_ones_come_back()
