@@ -389,6 +389,8 @@ namespace BrivaDor
                                         //Esperamos a procesar
                                         while (!Utils.endThread)
                                             System.Threading.Thread.Sleep(100);
+                                        // The progress window closes on its own thread before the report is drawn.
+                                        thread2.Join();
 
                                         // The report has to point at the XML file before
                                         // fillingFields runs and before it is shown.
