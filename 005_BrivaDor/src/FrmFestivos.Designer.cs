@@ -391,7 +391,7 @@ namespace BrivaDor
             this.MinimizeBox = false;
             this.Name = "FrmFestivos";
             this.ShowIcon = false;
-            this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.FrmFestivos_FormClosed);
+            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.FrmFestivos_FormClosing);
             this.grpConfiguracio.ResumeLayout(false);
             this.grpDiaFes.ResumeLayout(false);
             this.grpDiaFes.PerformLayout();

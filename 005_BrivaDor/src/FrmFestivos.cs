@@ -215,9 +215,10 @@ namespace BrivaDor
 
         /// <summary>
         /// The grid is written back to the temporary tariff on close, so edits survive after the
-        /// form is gone.
+        /// form is gone. This runs while closing: under Mono an MDI child's grids are already empty
+        /// by FormClosed.
         /// </summary>
-        private void FrmFestivos_FormClosed(object sender, FormClosedEventArgs e)
+        private void FrmFestivos_FormClosing(object sender, FormClosingEventArgs e)
         {
             ModificaVarTemporal();
         }

@@ -163,7 +163,7 @@ namespace Tests.Program
         }
 
         [Fact]
-        public void Especiales_closed_in_the_main_window_keeps_its_days()
+        public void Especiales_and_Festivos_closed_in_the_main_window_keep_their_days()
         {
             Configuracio config = NewConfig();
             using (Form principal = new Form())
@@ -180,6 +180,15 @@ namespace Tests.Program
                 Assert.Equal(1, config.temporalTar[0].NumSpecialDay);
                 Assert.Equal(new DateTime(2025, 8, 15), config.temporalTar[0].SpecialDay[0].DateConfig);
                 Assert.Equal(1, config.temporalTar[0].NumProfileSpecial);
+
+                FrmFestivos festius = new FrmFestivos();
+                festius.MdiParent = principal;
+                festius.Show();
+                int abans = config.temporalTar[0].NumHoliday;
+                Find<DateTimePicker>(festius, "dtmFestiu").Value = new DateTime(2025, 12, 8);
+                Find<Button>(festius, "butAfegir").PerformClick();
+                festius.Close();
+                Assert.Equal(abans + 1, config.temporalTar[0].NumHoliday);
             }
         }
 
