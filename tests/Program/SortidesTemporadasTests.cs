@@ -18,8 +18,6 @@ namespace Tests.Program
     [Collection("FrmPrincipal.config")]
     public class SortidesTemporadasTests
     {
-
-
         [Fact]
         public void Sortides_outputs_reach_the_protocol_and_read_ones_come_back()
         {
