@@ -1,4 +1,5 @@
 using System;
+using System.Configuration;
 using System.IO.Ports;
 using System.Windows.Forms;
 using Iec870;
@@ -1006,7 +1007,12 @@ namespace BrivaDor
                 Settings.Default.protocolo = 1;
             }
             // This is the only Save call in the form, so the advanced values stored by
-            // butAceptar_Click reach disk only through this path.
+            // butAceptar_Click reach disk only through this path. Under Mono, Save writes a setting
+            // not assigned in this run as empty, so each one is assigned its own value first.
+            foreach (SettingsProperty propietat in Settings.Default.Properties)
+            {
+                Settings.Default[propietat.Name] = Settings.Default[propietat.Name];
+            }
             Settings.Default.Save();
 
             

@@ -1,15 +1,18 @@
 using System;
+using System.Configuration;
 using System.IO;
 using System.Reflection;
 using System.Windows.Forms;
 using BrivaDor;
 using Xunit;
+using static Tests.Program.SettingScreensLanTests;
 
 namespace Tests.Program
 {
     /// <summary>
     /// The start as Program.Main joins it, behind the licence check: the main window after a
-    /// login, the login itself against the users database, and New on the toolbar.
+    /// login, the login itself against the users database, New on the toolbar, and the PC
+    /// communication settings a new start reads.
     /// </summary>
     [Collection("FrmPrincipal.config")]
     public class StartTests
@@ -111,6 +114,33 @@ namespace Tests.Program
             finally
             {
                 frm.Close();
+            }
+        }
+
+        [Fact]
+        public void PcSettingsSavedOnTheFirstStartAreThoseOfTheNextStart()
+        {
+            ApplicationSettingsBase settings = MeterLan.Settings;
+            using (MeterLan lan = new MeterLan())
+            {
+                // A first start: no setting saved before, none assigned in this run.
+                foreach (SettingsProperty p in settings.Properties)
+                {
+                    settings.PropertyValues.Remove(p.Name);
+                    settings.PropertyValues.Add(new SettingsPropertyValue(p));
+                }
+                var frm = new FrmPcCom(lan.Config.protocolIEC870);
+                frm.Show();
+                Find<RadioButton>(frm, "rdoLan").Checked = true;
+                Find<TextBox>(frm, "txtPort").Text = lan.Servidor.Port.ToString();
+                frm.Close();
+                Assert.Equal(DialogResult.OK, frm.DialogResult);
+
+                // A new start reads what was saved.
+                var next = (ApplicationSettingsBase)Activator.CreateInstance(settings.GetType(), true);
+                Assert.Equal((byte)2, next["tipoCom"]);
+                Assert.Equal((ulong)lan.Servidor.Port, next["ipPort"]);
+                Assert.NotEqual("", next["port"]);
             }
         }
     }
