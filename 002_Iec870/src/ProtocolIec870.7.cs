@@ -61,6 +61,8 @@ namespace Iec870
 			Activation_confirmation		= EndActivation,
 			spontani					= EndActivation,
 			e_Activation_Termination	= EndActivation,
+			// The general message (TrataCausaTransmisioGeneral) shows Info3 for it.
+			objAddrUnknown				= EndActivation,
 			punkttimePocessExist		= CommunicationError,
 			NO_RESPONSE					= CommunicationError,
 			Undefined					= CommunicationError,
@@ -78,7 +80,6 @@ namespace Iec870
 			UNKNOWN_Address				= AsduAddressUnknown,
 			addressReversed				= AsduAddressUnknown,
 			UNKNOWN_IOA					= ObjetUnavailable,
-			objAddrUnknown				= ObjetUnavailable,
 			UnknownCA					= RejectionActivation,
 			Negative_confirmation		= RejectionActivation,
 			localShutting				= RejectionActivation,

@@ -2,6 +2,7 @@ using System;
 using System.Reflection;
 using System.Windows.Forms;
 using BrivaDor;
+using Iec870;
 using Xunit;
 using static Tests.Program.SettingScreensLanTests;
 
@@ -54,6 +55,8 @@ namespace Tests.Program
                 Configuracio config = lan.Config;
                 Assert.True(config.IniSesio());
                 config.TarifCurso(frm.cboContrato.SelectedIndex);
+                // The read ends with the end of activation: the general message shows msg_Info3 for it.
+                Assert.Equal(ProtocolIec870.CauseTransmission.objAddrUnknown, config.causaTransmisio);
                 frm.ActualitzaVarTemporals();
                 config.TancaSesio();
                 frm.VisualitzaVariables();
