@@ -644,6 +644,7 @@ namespace FileLibrary
 
                 // We get the directory
                 string dir = Path.GetDirectoryName(xmlFilePath);
+                if (dir == "") dir = ".";
                 // The file's parent directory is created if it is missing, before any existing
                 // file is replaced.
                 if (!CheckDirectory(dir, true))
@@ -1089,6 +1090,7 @@ namespace FileLibrary
 
                 while ((ze = zis.GetNextEntry()) != null)
                 {
+                    if (ze.IsDirectory) continue;
                     // create the file in dirPath
                     string newDirFileName = dirPath + 
                         "\\" + Path.GetFileName(ze.Name);
