@@ -913,9 +913,10 @@ namespace Iec870
 		/// </summary>
 		~ProtocolIec870()
 		{
-			// The finalizer closes the port if it is still open. It relies on iComm having been
-			// assigned by a constructor.
-			iComm.Disconnect();
+			// The finalizer closes the port if it is still open. It does nothing if no constructor
+			// assigned iComm.
+			if(iComm != null)
+				iComm.Disconnect();
 		}
 
 
