@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using Interfaces;
 using SerialPortBrirovia;
 using ModemBrirovia;
@@ -50,7 +51,7 @@ namespace Iec870
 			for(int i=0;i< sortida.NumEspecials;i++)
 			{
 				string data = rxBuffer[indexT]+"/"+rxBuffer[indexT+1]+"/"+2000+" 0:0:0";
-				sortida.SetDay(DateTime.Parse(data), i);
+				sortida.SetDay(DateTime.ParseExact(data, "d/M/yyyy H:m:s", CultureInfo.InvariantCulture), i);
 				indexT += 2;					
 			}			
 		}
@@ -184,42 +185,42 @@ namespace Iec870
 			
 			energy.EnergyValue = char2longEspecial(indexT, rxBuffer);
 			indexT += 3;
-			energy.ValidValue  = (byte)((rxBuffer[indexT] >> 8) & 1);
+			energy.ValidValue  = (byte)((rxBuffer[indexT] >> 7) & 1);
 			indexT++;
 			ActiveImp = energy;
 
 			// Part activa exportada
 			energy.EnergyValue = char2longEspecial(indexT, rxBuffer);
 			indexT += 3;
-			energy.ValidValue  = (byte)((rxBuffer[indexT] >> 8) & 1);
+			energy.ValidValue  = (byte)((rxBuffer[indexT] >> 7) & 1);
 			indexT++;
 			ActiveExp = energy;
 
 			// Part reactiva Q1
 			energy.EnergyValue = char2longEspecial(indexT, rxBuffer);
 			indexT += 3;
-			energy.ValidValue  = (byte)((rxBuffer[indexT] >> 8) & 1);
+			energy.ValidValue  = (byte)((rxBuffer[indexT] >> 7) & 1);
 			indexT++;
 			ReactiveQ1 = energy;
 
 			// Part reactiva Q2
 			energy.EnergyValue = char2longEspecial(indexT, rxBuffer);
 			indexT += 3;
-			energy.ValidValue  = (byte)((rxBuffer[indexT] >> 8) & 1);
+			energy.ValidValue  = (byte)((rxBuffer[indexT] >> 7) & 1);
 			indexT++;
 			ReactiveQ2 = energy;
 
 			// Part reactiva Q3
 			energy.EnergyValue = char2longEspecial(indexT, rxBuffer);
 			indexT += 3;
-			energy.ValidValue  = (byte)((rxBuffer[indexT] >> 8) & 1);
+			energy.ValidValue  = (byte)((rxBuffer[indexT] >> 7) & 1);
 			indexT++;
 			ReactiveQ3 = energy;
 
 			// Part reactiva Q4
 			energy.EnergyValue = char2longEspecial(indexT, rxBuffer);
 			indexT += 3;
-			energy.ValidValue  = (byte)((rxBuffer[indexT] >> 8) & 1);
+			energy.ValidValue  = (byte)((rxBuffer[indexT] >> 7) & 1);
 			indexT++;
 			ReactiveQ4 = energy;
 
@@ -247,7 +248,7 @@ namespace Iec870
 			{
 				power.ReactivePow *= -1;
 			}
-			power.ValidPower  = (byte) ((rxBuffer[indexT] >> 8) & 1);
+			power.ValidPower  = (byte) ((rxBuffer[indexT] >> 7) & 1);
 			indexT ++;
 			TotalPower = power;
 
@@ -266,7 +267,7 @@ namespace Iec870
 			{
 				power.ReactivePow *= -1;
 			}
-			power.ValidPower  = (byte) ((rxBuffer[indexT] >> 8) & 1);
+			power.ValidPower  = (byte) ((rxBuffer[indexT] >> 7) & 1);
 			indexT ++;
 			Phase1Power = power;
 
@@ -285,7 +286,7 @@ namespace Iec870
 			{
 				power.ReactivePow *= -1;
 			}
-			power.ValidPower  = (byte) ((rxBuffer[indexT] >> 8) & 1);
+			power.ValidPower  = (byte) ((rxBuffer[indexT] >> 7) & 1);
 			indexT ++;
 			Phase2Power = power;
 
@@ -306,7 +307,7 @@ namespace Iec870
 			{
 				power.ReactivePow *= -1;
 			}
-			power.ValidPower  = (byte) ((rxBuffer[indexT] >> 8) & 1);
+			power.ValidPower  = (byte) ((rxBuffer[indexT] >> 7) & 1);
 			indexT ++;
 			Phase3Power = power;
 
@@ -328,7 +329,7 @@ namespace Iec870
 			indexT += 3;
 			Voltage.Voltage = char2longEspecial(indexT, rxBuffer);
 			indexT += 3;
-			Voltage.ValidMeasure  = (byte) ((rxBuffer[indexT] >> 8 )& 1);
+			Voltage.ValidMeasure  = (byte) ((rxBuffer[indexT] >> 7 )& 1);
 			indexT ++;
 			CurVol1 = Voltage;
 
@@ -337,7 +338,7 @@ namespace Iec870
 			indexT += 3;
 			Voltage.Voltage = char2longEspecial(indexT, rxBuffer);
 			indexT += 3;
-			Voltage.ValidMeasure  = (byte) ((rxBuffer[indexT] >> 8 )& 1);
+			Voltage.ValidMeasure  = (byte) ((rxBuffer[indexT] >> 7 )& 1);
 			indexT ++;
 			CurVol2 = Voltage;
 
@@ -346,7 +347,7 @@ namespace Iec870
 			indexT += 3;
 			Voltage.Voltage = char2longEspecial(indexT, rxBuffer);
 			indexT += 3;
-			Voltage.ValidMeasure  = (byte) ((rxBuffer[indexT] >> 8 )& 1);
+			Voltage.ValidMeasure  = (byte) ((rxBuffer[indexT] >> 7 )& 1);
 			indexT ++;
 			CurVol3 = Voltage;
 
