@@ -304,7 +304,7 @@ namespace Iec870
                         this.SetMapLCD(this.txBuffer[index], num2);
                         index = (byte) (index + 1);
                     }
-                    num = (byte) (num + 0x15);
+                    num = (byte) (num + 0x16);
                 }
             }
             // num is a byte, so the payload length wraps above 255.
