@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.IO.Ports;
 using System.Windows.Forms;
 
@@ -341,7 +342,7 @@ namespace Iec870
             }
             try
             {
-                fechahora.DateConfig = DateTime.Parse(cad);
+                fechahora.DateConfig = DateTime.ParseExact(cad, "d/M/yyyy H:m:s", CultureInfo.InvariantCulture);
             }
             catch (Exception)
             {
@@ -425,7 +426,7 @@ namespace Iec870
             }
             try
             {
-                date.DateConfig = DateTime.Parse(cad);
+                date.DateConfig = DateTime.ParseExact(cad, "d/M/yyyy H:m:s", CultureInfo.InvariantCulture);
             }
             catch (Exception)
             {

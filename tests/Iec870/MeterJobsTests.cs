@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Net;
@@ -95,6 +96,18 @@ namespace Tests.Iec870
             Assert.True(iec.ReadTime());
             double drift = (iec.TimeCurrent.DateConfig - set).TotalSeconds;
             Assert.InRange(drift, 0, 5);
+            // Read on a machine whose culture puts the month first, the 3rd of February stays so.
+            CultureInfo cultura = CultureInfo.CurrentCulture;
+            CultureInfo.CurrentCulture = new CultureInfo("en-US");
+            try
+            {
+                Assert.True(iec.ReadTime());
+            }
+            finally
+            {
+                CultureInfo.CurrentCulture = cultura;
+            }
+            Assert.Equal(set.Date, iec.TimeCurrent.DateConfig.Date);
             iec.CloseSesion();
         }
 
