@@ -33,7 +33,7 @@ namespace ModemBrirovia
         private int timeCall;                   // Waiting time until start a call
         private int timeWait;                   // Time to wait until call is connect
         private int retriesCall;                // Number of retries
-        private string msgConnect;              // Connect String
+        private string msgConnect = "CONNECT";  // Connect String
 
         #region Properties
 
