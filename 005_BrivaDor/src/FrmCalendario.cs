@@ -803,7 +803,7 @@ namespace BrivaDor
       this.monGener.Header.MonthSelectors = false;
       this.monGener.Header.TextColor = System.Drawing.Color.White;
       this.monGener.ImageList = null;
-      this.monGener.MaxDate = new System.DateTime(2018, 9, 30, 12, 55, 54, 247);
+      this.monGener.MaxDate = new System.DateTime(System.DateTime.Now.Year, 12, 31);
       this.monGener.MinDate = new System.DateTime(1998, 9, 30, 12, 55, 54, 247);
       this.monGener.Month.BackgroundImage = null;
       this.monGener.Month.BorderStyles.Selected = System.Windows.Forms.ButtonBorderStyle.None;
@@ -835,7 +835,7 @@ namespace BrivaDor
       this.monFebrer.Header.MonthSelectors = false;
       this.monFebrer.Header.TextColor = System.Drawing.Color.White;
       this.monFebrer.ImageList = null;
-      this.monFebrer.MaxDate = new System.DateTime(2018, 9, 30, 12, 55, 54, 247);
+      this.monFebrer.MaxDate = new System.DateTime(System.DateTime.Now.Year, 12, 31);
       this.monFebrer.MinDate = new System.DateTime(1998, 9, 30, 12, 55, 54, 247);
       this.monFebrer.Month.BackgroundImage = null;
       this.monFebrer.Month.DateFont = new System.Drawing.Font("Microsoft Sans Serif", 8.25F);
@@ -868,7 +868,7 @@ namespace BrivaDor
       this.monMarzo.Header.MonthSelectors = false;
       this.monMarzo.Header.TextColor = System.Drawing.Color.White;
       this.monMarzo.ImageList = null;
-      this.monMarzo.MaxDate = new System.DateTime(2018, 9, 30, 12, 55, 54, 247);
+      this.monMarzo.MaxDate = new System.DateTime(System.DateTime.Now.Year, 12, 31);
       this.monMarzo.MinDate = new System.DateTime(1998, 9, 30, 12, 55, 54, 247);
       this.monMarzo.Month.BackgroundImage = null;
       this.monMarzo.Month.DateFont = new System.Drawing.Font("Microsoft Sans Serif", 8.25F);
@@ -918,7 +918,7 @@ namespace BrivaDor
       this.monAbril.Header.MonthSelectors = false;
       this.monAbril.Header.TextColor = System.Drawing.Color.White;
       this.monAbril.ImageList = null;
-      this.monAbril.MaxDate = new System.DateTime(2018, 9, 30, 12, 55, 54, 247);
+      this.monAbril.MaxDate = new System.DateTime(System.DateTime.Now.Year, 12, 31);
       this.monAbril.MinDate = new System.DateTime(1998, 9, 30, 12, 55, 54, 247);
       this.monAbril.Month.BackgroundImage = null;
       this.monAbril.Month.DateFont = new System.Drawing.Font("Microsoft Sans Serif", 8.25F);
@@ -949,7 +949,7 @@ namespace BrivaDor
       this.monMaig.Header.MonthSelectors = false;
       this.monMaig.Header.TextColor = System.Drawing.Color.White;
       this.monMaig.ImageList = null;
-      this.monMaig.MaxDate = new System.DateTime(2018, 9, 30, 12, 55, 54, 247);
+      this.monMaig.MaxDate = new System.DateTime(System.DateTime.Now.Year, 12, 31);
       this.monMaig.MinDate = new System.DateTime(1998, 9, 30, 12, 55, 54, 247);
       this.monMaig.Month.BackgroundImage = null;
       this.monMaig.Month.DateFont = new System.Drawing.Font("Microsoft Sans Serif", 8.25F);
@@ -980,7 +980,7 @@ namespace BrivaDor
       this.monJuny.Header.MonthSelectors = false;
       this.monJuny.Header.TextColor = System.Drawing.Color.White;
       this.monJuny.ImageList = null;
-      this.monJuny.MaxDate = new System.DateTime(2018, 9, 30, 12, 55, 54, 247);
+      this.monJuny.MaxDate = new System.DateTime(System.DateTime.Now.Year, 12, 31);
       this.monJuny.MinDate = new System.DateTime(1998, 9, 30, 12, 55, 54, 247);
       this.monJuny.Month.BackgroundImage = null;
       this.monJuny.Month.DateFont = new System.Drawing.Font("Microsoft Sans Serif", 8.25F);
@@ -1011,7 +1011,7 @@ namespace BrivaDor
       this.monJuliol.Header.MonthSelectors = false;
       this.monJuliol.Header.TextColor = System.Drawing.Color.White;
       this.monJuliol.ImageList = null;
-      this.monJuliol.MaxDate = new System.DateTime(2018, 9, 30, 12, 55, 54, 247);
+      this.monJuliol.MaxDate = new System.DateTime(System.DateTime.Now.Year, 12, 31);
       this.monJuliol.MinDate = new System.DateTime(1998, 9, 30, 12, 55, 54, 247);
       this.monJuliol.Month.BackgroundImage = null;
       this.monJuliol.Month.DateFont = new System.Drawing.Font("Microsoft Sans Serif", 8.25F);
@@ -1042,7 +1042,7 @@ namespace BrivaDor
       this.monAgost.Header.MonthSelectors = false;
       this.monAgost.Header.TextColor = System.Drawing.Color.White;
       this.monAgost.ImageList = null;
-      this.monAgost.MaxDate = new System.DateTime(2018, 9, 30, 12, 55, 54, 247);
+      this.monAgost.MaxDate = new System.DateTime(System.DateTime.Now.Year, 12, 31);
       this.monAgost.MinDate = new System.DateTime(1998, 9, 30, 12, 55, 54, 247);
       this.monAgost.Month.BackgroundImage = null;
       this.monAgost.Month.DateFont = new System.Drawing.Font("Microsoft Sans Serif", 8.25F);
@@ -1073,7 +1073,7 @@ namespace BrivaDor
       this.monSeptembre.Header.MonthSelectors = false;
       this.monSeptembre.Header.TextColor = System.Drawing.Color.White;
       this.monSeptembre.ImageList = null;
-      this.monSeptembre.MaxDate = new System.DateTime(2018, 9, 30, 12, 55, 54, 247);
+      this.monSeptembre.MaxDate = new System.DateTime(System.DateTime.Now.Year, 12, 31);
       this.monSeptembre.MinDate = new System.DateTime(1998, 9, 30, 12, 55, 54, 247);
       this.monSeptembre.Month.BackgroundImage = null;
       this.monSeptembre.Month.DateFont = new System.Drawing.Font("Microsoft Sans Serif", 8.25F);
@@ -1104,7 +1104,7 @@ namespace BrivaDor
       this.monOctubre.Header.MonthSelectors = false;
       this.monOctubre.Header.TextColor = System.Drawing.Color.White;
       this.monOctubre.ImageList = null;
-      this.monOctubre.MaxDate = new System.DateTime(2018, 9, 30, 12, 55, 54, 247);
+      this.monOctubre.MaxDate = new System.DateTime(System.DateTime.Now.Year, 12, 31);
       this.monOctubre.MinDate = new System.DateTime(1998, 9, 30, 12, 55, 54, 247);
       this.monOctubre.Month.BackgroundImage = null;
       this.monOctubre.Month.DateFont = new System.Drawing.Font("Microsoft Sans Serif", 8.25F);
@@ -1135,7 +1135,7 @@ namespace BrivaDor
       this.monNovembre.Header.MonthSelectors = false;
       this.monNovembre.Header.TextColor = System.Drawing.Color.White;
       this.monNovembre.ImageList = null;
-      this.monNovembre.MaxDate = new System.DateTime(2018, 9, 30, 12, 55, 54, 247);
+      this.monNovembre.MaxDate = new System.DateTime(System.DateTime.Now.Year, 12, 31);
       this.monNovembre.MinDate = new System.DateTime(1998, 9, 30, 12, 55, 54, 247);
       this.monNovembre.Month.BackgroundImage = null;
       this.monNovembre.Month.DateFont = new System.Drawing.Font("Microsoft Sans Serif", 8.25F);
@@ -1166,7 +1166,7 @@ namespace BrivaDor
       this.monDesembre.Header.MonthSelectors = false;
       this.monDesembre.Header.TextColor = System.Drawing.Color.White;
       this.monDesembre.ImageList = null;
-      this.monDesembre.MaxDate = new System.DateTime(2018, 9, 30, 12, 55, 54, 247);
+      this.monDesembre.MaxDate = new System.DateTime(System.DateTime.Now.Year, 12, 31);
       this.monDesembre.MinDate = new System.DateTime(1998, 9, 30, 12, 55, 54, 247);
       this.monDesembre.Month.BackgroundImage = null;
       this.monDesembre.Month.DateFont = new System.Drawing.Font("Microsoft Sans Serif", 8.25F);
