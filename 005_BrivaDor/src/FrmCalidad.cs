@@ -11,6 +11,7 @@ namespace BrivaDor
             InitializeComponent();
             PosarTextes();
             VisualitzaVariables();
+            FrmPrincipal.VigilaCanvis(nudTension, nudCSuperior, nudCInferior, nudUmbral, nudDuracion1, nudDuracion2);
         }
 
         private void PosarTextes()

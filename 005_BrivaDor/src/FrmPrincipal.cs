@@ -103,6 +103,30 @@ namespace BrivaDor
             config.InicialitzaComunicacions();
         }
 
+        /// <summary>
+        /// The arrow keys and the mouse wheel change a value without raising KeyPress or Click, so
+        /// on the controls given here they mark the configuration as changed too.
+        /// </summary>
+        public static void VigilaCanvis(params Control[] controls)
+        {
+            foreach (Control control in controls)
+            {
+                control.KeyDown += new KeyEventHandler(control_KeyDown);
+                control.MouseWheel += new MouseEventHandler(control_MouseWheel);
+            }
+        }
+
+        private static void control_KeyDown(object sender, KeyEventArgs e)
+        {
+            if (e.KeyCode == Keys.Up || e.KeyCode == Keys.Down)
+                guardarConfig = true;
+        }
+
+        private static void control_MouseWheel(object sender, MouseEventArgs e)
+        {
+            guardarConfig = true;
+        }
+
 		private void PosarTextes()
 		{
 			//Toolbar principal
