@@ -115,16 +115,16 @@ namespace BrivaDor {
             grpHora.Focus();
             // Dates[0] assumes exactly one marked day. VisualitzaVariables and monDias_DayClick
             // keep that by clearing before adding. The marked day keeps its own day number, so
-            // changing only the month or year can give an invalid date, e.g. day 31 with April,
-            // and the DateTime constructor then throws. Milliseconds are dropped on this path but
-            // kept from DateTime.Now.
+            // changing only the month or year can give a day past the month's end, e.g. day 31
+            // with April; it is then limited to that month's last day. Milliseconds are dropped
+            // on this path but kept from DateTime.Now.
             if (!chkHoraPC.Checked) {
                 //agafem el valor de l'any
                 int anyLocal = Convert.ToInt16(nudAny.Value);
                 //el més
                 int mesLocal = cboMes.SelectedIndex + 1;
                 //el dia
-                int diaLocal = monDias.Dates[0].Date.Day;
+                int diaLocal = Math.Min(monDias.Dates[0].Date.Day, DateTime.DaysInMonth(anyLocal, mesLocal));
                 //l'hora
                 int horaLocal = dtmHora.Value.Hour;
                 //el minut

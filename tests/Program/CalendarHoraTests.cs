@@ -87,6 +87,11 @@ namespace Tests.Program
                 FrmPrincipal.config.temporalTimeCurrent.DateConfig = DateTime.MinValue;
                 form.ModificaVarTemporals();
                 Assert.Equal(hora, FrmPrincipal.config.temporalTimeCurrent.DateConfig);
+
+                // In a year that is not a leap year the 29th becomes the last day of February.
+                Camp<System.Windows.Forms.NumericUpDown>(form, "nudAny").Value = 2025;
+                form.ModificaVarTemporals();
+                Assert.Equal(new DateTime(2025, 2, 28, 13, 45, 10), FrmPrincipal.config.temporalTimeCurrent.DateConfig);
             }
         }
     }
