@@ -1204,9 +1204,9 @@ namespace BrivaDor
         {
             OcultarFormularis();
 
-            // The save dialog's result is not checked, so this relies on FileName instead. If an
-            // earlier dialog set a name, a cancel here would still save to that old name.
-            sfdFitxer.ShowDialog();
+            // The save dialog's result is checked first, so a cancel here saves nothing.
+            if (sfdFitxer.ShowDialog() != DialogResult.OK)
+                return;
 
             // If there is a file name.
             if (sfdFitxer.FileName != "")
@@ -1228,9 +1228,9 @@ namespace BrivaDor
         {
             OcultarFormularis();
 
-            // This also ignores the dialog result, so on cancel ObrirXML gets whatever FileName
-            // holds, which may be an empty string, and the title still changes.
-            ofdFitxer.ShowDialog();
+            // The open dialog's result is checked first, so a cancel loads nothing and keeps the title.
+            if (ofdFitxer.ShowDialog() != DialogResult.OK)
+                return;
 
             SoftWattFitxer soft = new SoftWattFitxer();
             if(!soft.ObrirXML(ofdFitxer.FileName, 0, 1))
