@@ -298,8 +298,8 @@ namespace BrivaDor
         private void tsbImprimir_Click(object sender, EventArgs e)
         {
             OcultarFormularis();
-            // frmImpresio is null only when no report run is in progress. It is cleared again only
-            // at the end of the non-cancelled branch.
+            // frmImpresio is null only when no report run is in progress. It is cleared again at
+            // the end of both the cancelled and the non-cancelled branch.
             if (frmImpresio == null)
             {
                 SoftWattFitxer t = new SoftWattFitxer();
@@ -337,6 +337,8 @@ namespace BrivaDor
                     Utils.endThread = true;
                     Utils.end = true;
                     thread.Abort();
+                    frmImpresio = null;
+                    System.IO.File.Delete(Utils.xmlPath);
                 }
                 else
                 {
