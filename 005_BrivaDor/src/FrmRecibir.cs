@@ -94,6 +94,8 @@ namespace BrivaDor
 
             if (FrmPrincipal.config.IniSesio())
             {
+                try
+                {
                 // SoftType 2, 3 and 4 each read a single section: 2 reads the device, 3 reads the
                 // protocol, and 4 reads the outputs. Any other value runs the full sequence below.
                 if (Configuracio.SoftType == 2u)
@@ -400,10 +402,14 @@ namespace BrivaDor
 
 
 
-                // TancaSesio is reached only when the whole sequence finishes. Each cancellation
-                // check above returns before this line, so a cancelled reading leaves the session
-                // without this close call, and the unread icons stay pending.
-                FrmPrincipal.config.TancaSesio();
+                }
+                finally
+                {
+                    // TancaSesio runs when the whole sequence finishes and also when a cancellation
+                    // check above returns early, so the session is always closed. After a
+                    // cancellation the unread icons stay pending.
+                    FrmPrincipal.config.TancaSesio();
+                }
             }
         }
 
