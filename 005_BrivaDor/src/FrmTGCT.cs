@@ -593,7 +593,7 @@ namespace BrivaDor
             65535,
             0,
             0,
-            0});
+            65536});
 			this.nudMarSobrec.Name = "nudMarSobrec";
 			this.nudMarSobrec.Size = new System.Drawing.Size(98, 20);
 			this.nudMarSobrec.TabIndex = 35;
@@ -799,8 +799,8 @@ namespace BrivaDor
             FrmPrincipal.config.temporalOvoltage2 = Convert.ToByte(nudMarSob2.Value);
             FrmPrincipal.config.temporalOvoltageTime2 = Convert.ToUInt16(nudTemSob2.Value);
             // Converts the one-decimal display back to tenths: 12.5 becomes 125. Convert.ToUInt16
-            // rounds to the nearest integer and throws OverflowException above 65535, so any
-            // display value above 6553.5 fails here even though the control allows up to 65535.
+            // rounds to the nearest integer and throws OverflowException above 65535, so the
+            // control's Maximum is 6553.5.
             FrmPrincipal.config.temporalOcurrent = Convert.ToUInt16(nudMarSobrec.Value * 10);      //RARO
             FrmPrincipal.config.temporalOcurrentTime = Convert.ToUInt16(nudTemSobrec.Value);
         }

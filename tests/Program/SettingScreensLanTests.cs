@@ -300,6 +300,9 @@ namespace Tests.Program
                 decimal[] valors = { 15, 200, 25, 70, 12, 190, 22, 65, 12.5m, 30 };
                 using (FrmTgct frm = new FrmTgct())
                 {
+                    // The largest overcurrent margin the field takes is stored without an overflow.
+                    Set(frm, "nudMarSobrec", Find<NumericUpDown>(frm, "nudMarSobrec").Maximum);
+                    frm.ModificaVarTemporal();
                     for (int i = 0; i < nuds.Length; i++)
                         Set(frm, nuds[i], valors[i]);
                     Envia(lan, frm.ModificaVarTemporal, frm.ActualitzaSetup, c => c.EscriureTgctQualitat());
