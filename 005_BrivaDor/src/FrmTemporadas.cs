@@ -427,8 +427,7 @@ namespace BrivaDor
             // The screen is copied into the contract before the file dialog opens, so the XML
             // holds the current edits.
             ModificaVarTemporal();                                                 // passem les modificacions a la variable generica del contracte
-            sfdFitxer.ShowDialog();                                                // diàleg de recerca del fitxer destí
-            if (sfdFitxer.FileName != "")                                          // si s'ha seleccionat un nom de fitxer, procedim a desar les dades de la taula en format XML
+            if (sfdFitxer.ShowDialog() == DialogResult.OK && sfdFitxer.FileName != "") // diàleg de recerca del fitxer destí; si s'ha seleccionat un nom de fitxer, procedim a desar les dades de la taula en format XML
             {
                 SoftWattFitxer config = new SoftWattFitxer();
                 // The first argument is this contract's index, and numContracte + 1 is passed
@@ -442,7 +441,7 @@ namespace BrivaDor
 
         private void butObrir_Click(object sender, EventArgs e)
         {
-            ofdFitxer.ShowDialog();
+            if (ofdFitxer.ShowDialog() != DialogResult.OK) return;
             SoftWattFitxer config = new SoftWattFitxer();
             config.ObrirXML(ofdFitxer.FileName, 1, numContracte);
             config = null;
@@ -639,7 +638,7 @@ namespace BrivaDor
         private void tsbObrir_Click(object sender, EventArgs e)
         {
             // This does the same load as the Open button, so both should be changed together.
-            ofdFitxer.ShowDialog();
+            if (ofdFitxer.ShowDialog() != DialogResult.OK) return;
             SoftWattFitxer config = new SoftWattFitxer();
             config.ObrirXML(ofdFitxer.FileName, 1, numContracte);
             config = null;
@@ -673,8 +672,7 @@ namespace BrivaDor
             // This does the same save as the Save button. The screen is first copied into the
             // contract, and then only this contract is written to the chosen file.
             ModificaVarTemporal();                                                 // passem les modificacions a la variable generica del contracte
-            sfdFitxer.ShowDialog();                                                // diàleg de recerca del fitxer destí
-            if (sfdFitxer.FileName != "")                                          // si s'ha seleccionat un nom de fitxer, procedim a desar les dades de la taula en format XML
+            if (sfdFitxer.ShowDialog() == DialogResult.OK && sfdFitxer.FileName != "") // diàleg de recerca del fitxer destí; si s'ha seleccionat un nom de fitxer, procedim a desar les dades de la taula en format XML
             {
                 SoftWattFitxer config = new SoftWattFitxer();
                 config.GuardarXML(sfdFitxer.FileName, 1, numContracte,numContracte+1);
