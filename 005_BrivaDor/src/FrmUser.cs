@@ -48,7 +48,7 @@ namespace BrivaDor
 			if (Configuracio.TaulaUser != null) {
 				for(int i=0; i< Configuracio.TaulaUser.Length; i++) {
 					grdUsuaris.Rows.Add(Configuracio.TaulaUser[i].nomUser);
-					if (Configuracio.TaulaUser[i].tipoUsr == 1024) userAdministrador = true;
+					if ((Configuracio.TaulaUser[i].tipoUsr & 1024) != 0) userAdministrador = true;
 				}
 			}
 		}
@@ -158,9 +158,17 @@ namespace BrivaDor
 			sqlConnexio.LLegirUsuaris(ref Configuracio.TaulaUser);
 			for (int i = 0; i < Configuracio.TaulaUser.Length; i++)
 			{
-				if (Configuracio.TaulaUser[i].tipoUsr == 1024) iUsuaris++;
+				if ((Configuracio.TaulaUser[i].tipoUsr & 1024) != 0) iUsuaris++;
 			}
 			return iUsuaris;
+		}
+		private int BuscaUsuari(string nom)
+		{
+			for (int i = 0; i < Configuracio.TaulaUser.Length; i++)
+			{
+				if (Configuracio.TaulaUser[i].nomUser == nom) return i;
+			}
+			return -1;
 		}
 		void butEliminar_Click(object sender, EventArgs e)
 		{
@@ -178,7 +186,7 @@ namespace BrivaDor
 					for (int i = 0; i < Configuracio.TaulaUser.Length; i++) {
 						if (Configuracio.TaulaUser[i].nomUser == nom)
 						{
-							if (Configuracio.TaulaUser[i].tipoUsr != 1024)
+							if ((Configuracio.TaulaUser[i].tipoUsr & 1024) == 0)
 							{
 								sqlConnexio.DeleteUsuari(nom);
 								grdUsuaris.Rows.Remove(grdUsuaris.CurrentRow);
@@ -195,10 +203,13 @@ namespace BrivaDor
 		void butEditar_Click(object sender, EventArgs e)
 		{
 			if (grdUsuaris.Rows.Count > 0) {
-				txtNom.Text = Configuracio.TaulaUser[grdUsuaris.CurrentRow.Index].nomUser;
-				txtPass.Text = Configuracio.TaulaUser[grdUsuaris.CurrentRow.Index].passUser;
-				LlegeixTipoUsuari((int)Configuracio.TaulaUser[grdUsuaris.CurrentRow.Index].tipoUsr);
-				this.editUser = true;
+				int idx = BuscaUsuari(grdUsuaris.CurrentRow.Cells[0].Value.ToString());
+				if (idx >= 0) {
+					txtNom.Text = Configuracio.TaulaUser[idx].nomUser;
+					txtPass.Text = Configuracio.TaulaUser[idx].passUser;
+					LlegeixTipoUsuari((int)Configuracio.TaulaUser[idx].tipoUsr);
+					this.editUser = true;
+				}
 			}
 		}
 		/// <summary>

@@ -77,6 +77,22 @@ namespace Tests.Program
                 dades = new object[] { "oper", "clav", 0u };
                 Assert.False((bool)comprova.Invoke(sql, dades));
                 Assert.Equal(0u, (uint)dades[2]);
+
+                // An administrator who also holds the other permissions lets FrmUser add a user; a
+                // refusal shows a message, closed here so that the test fails.
+                var administrador = new Configuracio.structUser { nomUser = "admin", passUser = "a", tipoUsr = 2047 };
+                Assert.True((bool)tipusSql.GetMethod("InsertUser").Invoke(sql, new object[] { administrador }));
+                Timer tanca = new Timer { Interval = 200 };
+                tanca.Tick += delegate { foreach (Form form in Application.OpenForms) if (form is FrmMissatge) { form.Close(); return; } };
+                tanca.Start();
+                using (FrmUser usuaris = new FrmUser())
+                {
+                    Find<TextBox>(usuaris, "txtNom").Text = "nou";
+                    Find<TextBox>(usuaris, "txtPass").Text = "clau2";
+                    User(Find<Button>(usuaris, "butAfegir"), "OnClick", EventArgs.Empty);
+                }
+                tanca.Stop();
+                Assert.True((bool)comprova.Invoke(sql, new object[] { "nou", "clau2", 0u }));
             }
             finally
             {
