@@ -1243,10 +1243,9 @@ namespace BrivaDor
                                     }
                                     else
                                     {
-                                        // This clears the slot at the loop position "index", not
-                                        // the slot named by the "contract" attribute. The two
-                                        // match only when the file starts at contract 0.
-                                        FrmPrincipal.config.temporalTar[index].SenseEnergy = (byte)0;
+                                        // This clears the slot named by the "contract" attribute,
+                                        // not the loop position "index".
+                                        FrmPrincipal.config.temporalTar[contract].SenseEnergy = (byte)0;
                                     }
                                 }
                                 else if (opcio == 1)
@@ -3641,6 +3640,7 @@ namespace BrivaDor
                     FrmPrincipal.config.temporalDataActivacion[index] = data;
                     int numPotencies = Convert.ToInt16(elementXML.GetAttribute("numPower"));
                     FrmPrincipal.config.temporalTar[index].Power = new uint[numPotencies];
+                    FrmPrincipal.config.temporalTar[index].TariffPower = new byte[numPotencies];
                     llistaNodes = elementXML.GetElementsByTagName("ConfigPower");
                     if (llistaNodes.Count > 0)
                     {
