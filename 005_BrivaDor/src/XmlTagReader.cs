@@ -139,7 +139,7 @@ namespace BrivaDor
                                     if (!searchAttributes(word))
                                         return false;
                                 }
-                                else
+                                else if (!word.StartsWith("<?") && !word.StartsWith("<!"))
                                 {
                                     tagBuffer.Add(tagName);//afegim el tag al bufferTag
 
@@ -152,7 +152,7 @@ namespace BrivaDor
                         }
                     }
                 } while (!end);//repetim fins que llegim tota la cadena de caràcters
-                return true;
+                return tagBuffer.Count == 0;
             }
             catch (Exception exception)
             {
@@ -205,7 +205,7 @@ namespace BrivaDor
                 i = index + 2;
                 while (i < word.Length && word.Substring(i, 1).CompareTo("\"") != 0)
                     i++;
-                if (word.Substring(i, 1).CompareTo("\"") == 0)
+                if (i < word.Length && word.Substring(i, 1).CompareTo("\"") == 0)
                 {
                     val = word.Substring(index + 2, i - index - 2);
                 }
@@ -218,9 +218,9 @@ namespace BrivaDor
                 attribute.setName(name);
                 attribute.setValue(val);
                 attributes.Add(attribute);
-                // Dropping everything up to this '=' makes the next IndexOf find the following
+                // Dropping everything up to the closing quote makes the next IndexOf find the following
                 // attribute.
-                word = word.Substring(word.IndexOf("=") + 1);//eliminem fins la següent igualtat de la paraula
+                word = word.Substring(i + 1);//eliminem fins la cometa de tancament del valor
                 index = word.IndexOf("=");//busquem el següent atribut
             }
             return true;
@@ -236,11 +236,11 @@ namespace BrivaDor
             string tagName = "";
             char[] array = word.ToCharArray();
 
-            // Stops at the first '>' or space. "<item id=\"1\">" gives "item", "</item>" gives
-            // "/item", and "<br/>" gives "br/" with the slash kept; only "<br />" gives "br". With
-            // neither character present, or one at the first position, the result is "".
+            // Stops at the first '>', space, or '/' past the second position. "<item id=\"1\">" gives "item", "</item>" gives
+            // "/item", and both "<br/>" and "<br />" give "br". With
+            // none of these characters present, or one at the first position, the result is "".
             // Meaningful only for words starting with '<'.
-            for (i = 0; i < array.Length && (array[i] != '>') && array[i] != ' '; i++);
+            for (i = 0; i < array.Length && (array[i] != '>') && array[i] != ' ' && (array[i] != '/' || i == 1); i++);
             if (i == 0)//si no hi ha un tancament del tag (array de caràcters del tag), no s'ha trobat cap tag, s'ha trobat dades, no es farà res!
                 return "";
             else
@@ -266,8 +266,8 @@ namespace BrivaDor
             while (pointer < buffer.Length && !end)
             {
                 char[] charBuffer = buffer.Substring(pointer, 1).ToCharArray();
-                // Line breaks and the spaces that follow them are skipped, so indentation never
-                // reaches a token. Spaces inside a line are kept in text values.
+                // Line breaks and the spaces that follow them become one space inside a token, and
+                // are dropped at its start or before a '<'. Spaces inside a line are kept in text values.
                 if (charBuffer[0] == '\r' || charBuffer[0] == '\n')
                 {
                     pointer++;
@@ -280,6 +280,8 @@ namespace BrivaDor
                                 pointer++;
                         } while (charBuffer[0] == ' ' && pointer < buffer.Length);
                     }
+                    if (word.Length > 0 && pointer < buffer.Length && "<\r\n".IndexOf(buffer[pointer]) == -1)
+                        word = word + " ";
                 }
                 else
                 {
@@ -375,7 +377,7 @@ namespace BrivaDor
                             actualTag.setName(tagName);
                             actualTag.setValue("");
                         }
-                        else
+                        else if (!word.StartsWith("<?") && !word.StartsWith("<!"))
                         {
                             tagBuffer.Add(tagName);//afegim el tag al bufferTag
 
