@@ -43,7 +43,7 @@ namespace BrivaDor {
         }
 
         /// <summary>
-        /// Método para asignar el indice del contrato seleccionado al finalizar la lista de contratos disponibles.
+        /// Método para asignar el indice del contrato seleccionado al finalizar la lista de contratos disponibles o al cambiar la selección.
         /// </summary>
         private void cboContrato_DropDownClosed(object sender, EventArgs e) {
             numContracte = cboContrato.SelectedIndex;
@@ -117,6 +117,7 @@ namespace BrivaDor {
             resources.ApplyResources(this.cboContrato, "cboContrato");
             this.cboContrato.Name = "cboContrato";
             this.cboContrato.DropDownClosed += new EventHandler(this.cboContrato_DropDownClosed);
+            this.cboContrato.SelectedIndexChanged += new EventHandler(this.cboContrato_DropDownClosed);
             // 
             // FrmBorrar
             // 

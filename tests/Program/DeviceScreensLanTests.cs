@@ -32,6 +32,9 @@ namespace Tests.Program
                 }
                 using (FrmBorrar frm = new FrmBorrar())
                 {
+                    // A contract chosen with the arrow keys, which raise no DropDownClosed, is the one deleted.
+                    Find<ComboBox>(frm, "cboContrato").SelectedIndex = 2;
+                    Assert.Equal(2, frm.numContracte);
                     Contracte2(frm);
                     Assert.True(lan.Config.IniSesio());
                     Assert.True(lan.Config.BorrarContrato(frm.numContracte));
