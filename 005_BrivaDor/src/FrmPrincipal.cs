@@ -320,10 +320,8 @@ namespace BrivaDor
                     {
                         // Guardamos la configuracion final del LMD en fichero.
                         OcultarFormularis();
-                        sfdFitxer.ShowDialog();
-                        // An empty file name means the save dialog was cancelled, so nothing is
-                        // written and guardarConfig stays set.
-                        if (sfdFitxer.FileName != "")
+                        // A cancelled save dialog writes nothing, and guardarConfig stays set.
+                        if (sfdFitxer.ShowDialog() == DialogResult.OK && sfdFitxer.FileName != "")
                         {
                             SoftWattFitxer frmSoftWattFitxer = new SoftWattFitxer();
                             frmSoftWattFitxer.GuardarXML(sfdFitxer.FileName, 0, 0, 6);
