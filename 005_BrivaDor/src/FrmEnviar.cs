@@ -1625,10 +1625,10 @@ namespace BrivaDor
 		{
 			this.VisualitzaImatges( false );
 
-			// A cancel check returns without calling TancaSesio, so the session close only happens
-			// when the whole sequence runs to the end.
 			if (FrmPrincipal.config.IniSesio())
 			{
+				try
+				{
 				// Per utilitzar els valors del CheckBox
 				this.CreaChkDataAct();
 				this.CreaChkEsborrar();
@@ -2018,9 +2018,13 @@ namespace BrivaDor
 					this.picTgct.Visible = true;
 				}
 
-				// Reached only when no cancel check fired. The session is closed only after every
-				// ticked item has been attempted.
-				FrmPrincipal.config.TancaSesio();
+				}
+				finally
+				{
+					// TancaSesio runs when the whole sequence finishes and also when a cancel check
+					// above returns early, so the session is always closed.
+					FrmPrincipal.config.TancaSesio();
+				}
 			}
         }
 
