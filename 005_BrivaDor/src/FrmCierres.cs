@@ -137,6 +137,7 @@ namespace BrivaDor
             InitializeComponent();
             PosarTextes();
             VisualitzaVariables();
+            FrmPrincipal.VigilaCanvis(nudTemps);
         }
         
         /// <summary>Posa tots els texots en idioma seleccionat</summary>

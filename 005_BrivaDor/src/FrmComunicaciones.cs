@@ -23,6 +23,7 @@ namespace BrivaDor
             // handler, which sets FrmPrincipal.guardarConfig to true even though the user has not
             // edited anything.
             VisualitzaVariables();
+            FrmPrincipal.VigilaCanvis(nudHora, cboVelOptico, cboBitDatoOptico, cboParidadOpt, cboStopOptico, cboVelPto1, cboBitDatoPto1, cboParidadPto1, cboStopPto1, cboVelPto2, cboBitDatoPto2, cboParidadPto2, cboStopPto2);
         }
 
         #region Interface
@@ -433,8 +434,8 @@ namespace BrivaDor
         }
 
         /// <summary>
-        /// Only clicks and key presses mark the configuration as changed. Changing the value by
-        /// mouse wheel sets no flag.
+        /// Clicks and key presses mark the configuration as changed; the arrow keys and the mouse
+        /// wheel do so through FrmPrincipal.VigilaCanvis.
         /// </summary>
         private void nudHora_Click(object sender, EventArgs e)
         {

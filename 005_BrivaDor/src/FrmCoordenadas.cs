@@ -18,6 +18,7 @@ namespace BrivaDor
             InitializeComponent();
             PosarTextes();
             VisualitzaVariables();
+            FrmPrincipal.VigilaCanvis(nudLatGraus, nudLatMinuts, nudLonGraus, nudLonMinuts, nudGmt);
         }
 
         private void PosarTextes()

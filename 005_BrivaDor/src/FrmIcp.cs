@@ -38,6 +38,7 @@ namespace BrivaDor
             // SelectedIndex needs the two items present.
             this.PosarTextes();
             this.VisualitzaVariables();
+            FrmPrincipal.VigilaCanvis(nudCorriente, cboIcp, cboElemCorte, cboReposicion, cboRetardoIcp, cboCExcepcion, cboControlIcp);
         }
 
         private void PosarTextes()

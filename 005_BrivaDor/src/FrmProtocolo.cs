@@ -244,6 +244,7 @@ namespace BrivaDor
 
             PosarTextes();
             VisualitzaVariables();
+            FrmPrincipal.VigilaCanvis(nudEnlace, nudEscritura, nudLectura, nudPtoM);
         }
 
         /**\brief Mètode per a posar els texts del formulari en el idioma corresponent

@@ -17,6 +17,7 @@ namespace BrivaDor
 
             // Visualitza les relacions de transformacio temporals.
             VisualitzaVariables();
+            FrmPrincipal.VigilaCanvis(nudPrimariT, nudSecondariT, nudPrimariC, nudSecondariC);
         }
 
         // Assignar textes formulari.

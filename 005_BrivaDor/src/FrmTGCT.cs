@@ -68,6 +68,7 @@ namespace BrivaDor
 			// ActualitzaVarTemporals must run before construction for it to show the device
 			// configuration.
 			VisualitzaVariables();
+			FrmPrincipal.VigilaCanvis(nudMarSub1, nudTemSub1, nudMarSub2, nudTempSub2, nudMarSob1, nudTemSob1, nudMarSob2, nudTemSob2, nudMarSobrec, nudTemSobrec);
 		}
 
 		/// <summary>

@@ -29,6 +29,7 @@ namespace BrivaDor
             PosarTextes();
             InicialitzaForm();
             VisualitzaVariables();
+            FrmPrincipal.VigilaCanvis(cboSentitEner, cboTipoTemp, cboPerfil);
         }
 
         #region Metodes

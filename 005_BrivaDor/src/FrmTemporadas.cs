@@ -611,8 +611,8 @@ namespace BrivaDor
 
         private void cboSentitEner_DropDownClosed(object sender, EventArgs e)
         {
-            // The direction is marked as changed only when the list closes, not on every change of
-            // index. A change made through code does not raise this flag.
+            // The direction is marked as changed when the list closes or the arrow keys step it,
+            // not on every change of index. A change made through code does not raise this flag.
             FrmPrincipal.guardarConfig = true;
         }
         private void cboTipoTemp_DropDownClosed(object sender, EventArgs e)

@@ -17,6 +17,7 @@ namespace BrivaDor
             // This reads temporalPeriodCurve[0] and [1], so those two entries must be filled
             // before the form is constructed.
             VisualitzaVariables();
+            FrmPrincipal.VigilaCanvis(nudMin1, nudMin2);
 		}
 
    	    private void PosarTextes()

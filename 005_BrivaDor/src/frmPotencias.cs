@@ -29,6 +29,7 @@ namespace BrivaDor
             PosarTextes();
             InicialitzaForm();
             VisualitzaVariables();
+            FrmPrincipal.VigilaCanvis(nudPotencia1, nudPotencia2, nudPotencia3, nudPotencia4, nudPotencia5, nudPotencia6, nudPotencia7, nudPotencia8, nudPotencia9);
         }
 
         // ********************************************************************
