@@ -41,9 +41,11 @@ namespace BrivaDor
         private void InicialitzaForm()
         {
             numContracte = 0;
-            // Setting SelectedIndex in code does not raise DropDownClosed, so no pending edit is
-            // written back here.
+            // Setting SelectedIndex in code does not raise DropDownClosed, and SelectedIndexChanged
+            // is wired only after it, so no pending edit is written back here. That event takes a
+            // contract chosen with the arrow keys or the mouse wheel, which raise no DropDownClosed.
             cboContrato.SelectedIndex = numContracte;
+            cboContrato.SelectedIndexChanged += new EventHandler(cboContrato_DropDownClosed);
         }
 
         public void VisualitzaVariables()

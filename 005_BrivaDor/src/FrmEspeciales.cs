@@ -74,6 +74,7 @@ namespace BrivaDor
         {
             numContracte = 0;
             cboContrato.SelectedIndex = numContracte;
+            cboContrato.SelectedIndexChanged += new EventHandler(cboContrato_DropDownClosed);
 
             // A special day uses one of the (up to five) special profiles, numbered from 1.
             for (int cont = 1; cont <= 5; cont++)

@@ -60,6 +60,7 @@ namespace BrivaDor
         {
             numContracte = 0;
             cboContrato.SelectedIndex = numContracte;
+            cboContrato.SelectedIndexChanged += new EventHandler(cboContrato_DropDownClosed);
         }
 
         /// <summary>

@@ -80,6 +80,7 @@ namespace BrivaDor
             // Always opens on the first latent contract.
             numContracte = 0;
             cboContrato.SelectedIndex = numContracte;
+            cboContrato.SelectedIndexChanged += new EventHandler(cboContrato_DropDownClosed);
         }
 
         //CS.=============================================================================

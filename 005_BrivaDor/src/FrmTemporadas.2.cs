@@ -85,6 +85,7 @@ namespace BrivaDor
         {
             numContracte = 0;
             cboContrato.SelectedIndex = numContracte;
+            cboContrato.SelectedIndexChanged += new EventHandler(cboContrato_DropDownClosed);
             cboLab.SelectedIndex = 0;
             cboFes.SelectedIndex = 0;
             optPt1.Checked = true;

@@ -81,6 +81,7 @@ namespace BrivaDor
             // Index 0 is the first active contract. Setting it from code raises no DropDownClosed,
             // so no working copy is overwritten at start-up.
             cboContrato.SelectedIndex = numContracte;
+            cboContrato.SelectedIndexChanged += new EventHandler(cboContrato_DropDownClosed);
 
         }
 

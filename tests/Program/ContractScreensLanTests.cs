@@ -95,6 +95,9 @@ namespace Tests.Program
                     Rep(config, c => c.CierreFacturacion(frm.numContracte), frm.ActualitzaVarTemporals, frm.VisualitzaVariables);
                     Assert.True(Find<RadioButton>(frm, "rdoCierre3").Checked);
                     Assert.Equal("20", Find<ComboBox>(frm, "cboDia").Text);
+                    // Contract 1 chosen with the arrow keys, which raise no DropDownClosed, shows its own closure.
+                    Find<ComboBox>(frm, "cboContrato").SelectedIndex = 0;
+                    Assert.True(Find<RadioButton>(frm, "rdoCierre1").Checked);
                 }
             }
         }
