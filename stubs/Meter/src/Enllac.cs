@@ -1,5 +1,5 @@
 // Stand-in for the electricity meter device: the IEC 870-5-102 link layer (FT1.2 frames) of one
-// connection, as the program's 002_Iec870 drives it.
+// connection, as the program's Iec870 drives it.
 using System;
 using System.Collections.Generic;
 
