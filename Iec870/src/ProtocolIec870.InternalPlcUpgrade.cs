@@ -8,19 +8,19 @@ namespace Iec870
     {
         /// <summary>
         /// Serialises each requested object code with its current value after a 13-byte header and
-        /// sends the frame. txBuffer[8] carries the object count. num counts the payload bytes: one
-        /// code byte plus the value bytes for each object.
+        /// sends the frame. txBuffer[8] carries the object count. longTrama counts the payload bytes:
+        /// one code byte plus the value bytes for each object.
         /// </summary>
         public bool WriteInternalParam(byte[] dirObjecte)
         {
-            ushort[] numArray;
-            int num2;
-            int[] numArray2;
-            short[] numArray3;
-            char[] chArray;
-            char[] chArray2;
+            ushort[] guanys;
+            int j;
+            int[] offsets;
+            short[] errors;
+            char[] model;
+            char[] codiUnesa;
             byte index = 13;
-            byte num = 0;
+            byte longTrama = 0;
             // This must run first, because it replaces txBuffer with a new array sized for exactly
             // these codes. Writing before it would go into the previous frame's buffer.
             this.MakeBufferLong(dirObjecte);
@@ -30,88 +30,82 @@ namespace Iec870
                 if (dirObjecte[i] == 10)
                 {
                     // Each three-value block takes 1 code byte plus 3 x 2 bytes, which is the 7
-                    // added to num. MakeBufferLong must reserve the same size for the code.
-                    numArray = new ushort[3];
+                    // added to longTrama. MakeBufferLong must reserve the same size for the code.
                     this.txBuffer[index] = 10;
                     index = (byte) (index + 1);
-                    numArray = this.GVoltage;
-                    for (num2 = 0; num2 < 3; num2++)
+                    guanys = this.GVoltage;
+                    for (j = 0; j < 3; j++)
                     {
-                        Funcions.int2char(index, numArray[num2], ref this.txBuffer, false);
+                        Funcions.int2char(index, guanys[j], ref this.txBuffer, false);
                         index = (byte) (index + 2);
                     }
-                    num = (byte) (num + 7);
+                    longTrama = (byte) (longTrama + 7);
                     continue;
                 }
                 if (dirObjecte[i] == 12)
                 {
-                    numArray = new ushort[3];
                     this.txBuffer[index] = 12;
                     index = (byte) (index + 1);
-                    numArray = this.GActive;
-                    for (num2 = 0; num2 < 3; num2++)
+                    guanys = this.GActive;
+                    for (j = 0; j < 3; j++)
                     {
-                        Funcions.int2char(index, numArray[num2], ref this.txBuffer, false);
+                        Funcions.int2char(index, guanys[j], ref this.txBuffer, false);
                         index = (byte) (index + 2);
                     }
-                    num = (byte) (num + 7);
+                    longTrama = (byte) (longTrama + 7);
                     continue;
                 }
                 if (dirObjecte[i] == 13)
                 {
-                    numArray = new ushort[3];
                     this.txBuffer[index] = 13;
                     index = (byte) (index + 1);
-                    numArray = this.GetGRactive();
-                    for (num2 = 0; num2 < 3; num2++)
+                    guanys = this.GetGRactive();
+                    for (j = 0; j < 3; j++)
                     {
-                        Funcions.int2char(index, numArray[num2], ref this.txBuffer, false);
+                        Funcions.int2char(index, guanys[j], ref this.txBuffer, false);
                         index = (byte) (index + 2);
                     }
-                    num = (byte) (num + 7);
+                    longTrama = (byte) (longTrama + 7);
                     continue;
                 }
                 if (dirObjecte[i] == 14)
                 {
                     // Offsets are written as three 4-byte values: 1 + 3 x 4 = 13 payload bytes.
-                    numArray2 = new int[3];
                     this.txBuffer[index] = 14;
                     index = (byte) (index + 1);
-                    numArray2 = this.OffActive;
-                    for (num2 = 0; num2 < 3; num2++)
+                    offsets = this.OffActive;
+                    for (j = 0; j < 3; j++)
                     {
-                        Funcions.long2char(index, (uint) numArray2[num2], ref this.txBuffer, false);
+                        Funcions.long2char(index, (uint) offsets[j], ref this.txBuffer, false);
                         index = (byte) (index + 4);
                     }
-                    num = (byte) (num + 13);
+                    longTrama = (byte) (longTrama + 13);
                     continue;
                 }
                 if (dirObjecte[i] == 15)
                 {
-                    numArray2 = new int[3];
                     this.txBuffer[index] = 15;
                     index = (byte) (index + 1);
-                    numArray2 = this.OffReactive;
-                    for (num2 = 0; num2 < 3; num2++)
+                    offsets = this.OffReactive;
+                    for (j = 0; j < 3; j++)
                     {
-                        Funcions.long2char(index, (uint) numArray2[num2], ref this.txBuffer, false);
+                        Funcions.long2char(index, (uint) offsets[j], ref this.txBuffer, false);
                         index = (byte) (index + 4);
                     }
-                    num = (byte) (num + 13);
+                    longTrama = (byte) (longTrama + 13);
                     continue;
                 }
                 if (dirObjecte[i] == 0x10)
                 {
-                    numArray3 = new short[3];
                     this.txBuffer[index] = 0x10;
                     index = (byte) (index + 1);
-                    numArray3 = this.PhaseError;
-                    for (num2 = 0; num2 < 3; num2++)
+                    errors = this.PhaseError;
+                    for (j = 0; j < 3; j++)
                     {
-                        Funcions.int2char(index, (ushort) numArray3[num2], ref this.txBuffer, false);
+                        Funcions.int2char(index, (ushort) errors[j], ref this.txBuffer, false);
                         index = (byte) (index + 2);
                     }
-                    num = (byte) (num + 7);
+                    longTrama = (byte) (longTrama + 7);
                     continue;
                 }
                 if (dirObjecte[i] == 30)
@@ -120,23 +114,22 @@ namespace Iec870
                     index = (byte) (index + 1);
                     Funcions.long2char(index, this.NumSerial, ref this.txBuffer, false);
                     index = (byte) (index + 4);
-                    num = (byte) (num + 5);
+                    longTrama = (byte) (longTrama + 5);
                     continue;
                 }
                 if (dirObjecte[i] == 0x1f)
                 {
                     // The model is always sent as 12 single bytes, so Model must hold at least 12
                     // characters, each fitting in a byte.
-                    chArray = new char[12];
                     this.txBuffer[index] = 0x1f;
                     index = (byte) (index + 1);
-                    chArray = this.Model;
-                    for (num2 = 0; num2 < 12; num2++)
+                    model = this.Model;
+                    for (j = 0; j < 12; j++)
                     {
-                        this.txBuffer[index] = Convert.ToByte(chArray[num2]);
+                        this.txBuffer[index] = Convert.ToByte(model[j]);
                         index = (byte) (index + 1);
                     }
-                    num = (byte) (num + 13);
+                    longTrama = (byte) (longTrama + 13);
                     continue;
                 }
                 if (dirObjecte[i] == 0x20)
@@ -145,7 +138,7 @@ namespace Iec870
                     index = (byte) (index + 1);
                     this.txBuffer[index] = this.VerHardware;
                     index = (byte) (index + 1);
-                    num = (byte) (num + 2);
+                    longTrama = (byte) (longTrama + 2);
                     continue;
                 }
                 if (dirObjecte[i] == 0x21)
@@ -153,10 +146,10 @@ namespace Iec870
                     this.txBuffer[index] = 0x21;
                     index = (byte) (index + 1);
                     // Rel2IecA writes the date into txBuffer at index. It takes 5 bytes, hence the
-                    // advance of 5 and the 6 added to num.
+                    // advance of 5 and the 6 added to longTrama.
                     this.Rel2IecA(this.DateManufacturing, index);
                     index = (byte) (index + 5);
-                    num = (byte) (num + 6);
+                    longTrama = (byte) (longTrama + 6);
                     continue;
                 }
                 if (dirObjecte[i] == 0x22)
@@ -165,7 +158,7 @@ namespace Iec870
                     index = (byte) (index + 1);
                     Funcions.long2char(index, this.NumManufacturing, ref this.txBuffer, false);
                     index = (byte) (index + 4);
-                    num = (byte) (num + 5);
+                    longTrama = (byte) (longTrama + 5);
                     continue;
                 }
                 if (dirObjecte[i] == 0x23)
@@ -174,21 +167,20 @@ namespace Iec870
                     index = (byte) (index + 1);
                     this.Rel2IecA(this.DateVerification, index);
                     index = (byte) (index + 5);
-                    num = (byte) (num + 6);
+                    longTrama = (byte) (longTrama + 6);
                     continue;
                 }
                 if (dirObjecte[i] == 0x24)
                 {
-                    numArray3 = new short[3];
                     this.txBuffer[index] = 0x24;
                     index = (byte) (index + 1);
-                    numArray3 = this.ErrPpmClock;
-                    for (num2 = 0; num2 < 3; num2++)
+                    errors = this.ErrPpmClock;
+                    for (j = 0; j < 3; j++)
                     {
-                        Funcions.int2char(index, (uint) numArray3[num2], ref this.txBuffer, false);
+                        Funcions.int2char(index, (uint) errors[j], ref this.txBuffer, false);
                         index = (byte) (index + 2);
                     }
-                    num = (byte) (num + 7);
+                    longTrama = (byte) (longTrama + 7);
                     continue;
                 }
                 if (dirObjecte[i] == 0x25)
@@ -197,7 +189,7 @@ namespace Iec870
                     index = (byte) (index + 1);
                     Funcions.int2char(index, this.StatusMan, ref this.txBuffer, false);
                     index = (byte) (index + 2);
-                    num = (byte) (num + 3);
+                    longTrama = (byte) (longTrama + 3);
                     continue;
                 }
                 if (dirObjecte[i] == 40)
@@ -206,7 +198,7 @@ namespace Iec870
                     index = (byte) (index + 1);
                     Funcions.int2char(index, this.ThresholdMag, ref this.txBuffer, false);
                     index = (byte) (index + 2);
-                    num = (byte) (num + 3);
+                    longTrama = (byte) (longTrama + 3);
                     continue;
                 }
                 if (dirObjecte[i] == 0x2a)
@@ -215,7 +207,7 @@ namespace Iec870
                     index = (byte) (index + 1);
                     this.txBuffer[index] = this.ModeProgramming;
                     index = (byte) (index + 1);
-                    num = (byte) (num + 2);
+                    longTrama = (byte) (longTrama + 2);
                     continue;
                 }
                 if (dirObjecte[i] == 0x2b)
@@ -224,7 +216,7 @@ namespace Iec870
                     index = (byte) (index + 1);
                     Funcions.int2char(index, (ushort) this.OffsetTemp, ref this.txBuffer, false);
                     index = (byte) (index + 2);
-                    num = (byte) (num + 3);
+                    longTrama = (byte) (longTrama + 3);
                     continue;
                 }
                 if (dirObjecte[i] == 0x2c)
@@ -233,12 +225,12 @@ namespace Iec870
                     index = (byte) (index + 1);
                     // Only the first two characters are sent, so the returned array needs at least
                     // two.
-                    chArray2 = this.GetCodeUnesa();
-                    this.txBuffer[index] = Convert.ToByte(chArray2[0]);
+                    codiUnesa = this.GetCodeUnesa();
+                    this.txBuffer[index] = Convert.ToByte(codiUnesa[0]);
                     index = (byte) (index + 1);
-                    this.txBuffer[index] = Convert.ToByte(chArray2[1]);
+                    this.txBuffer[index] = Convert.ToByte(codiUnesa[1]);
                     index = (byte) (index + 1);
-                    num = (byte) (num + 3);
+                    longTrama = (byte) (longTrama + 3);
                     continue;
                 }
                 if (dirObjecte[i] == 0x2d)
@@ -247,7 +239,7 @@ namespace Iec870
                     index = (byte) (index + 1);
                     this.txBuffer[index] = this.Language;
                     index = (byte) (index + 1);
-                    num = (byte) (num + 2);
+                    longTrama = (byte) (longTrama + 2);
                     continue;
                 }
                 if (dirObjecte[i] == 100)
@@ -256,7 +248,7 @@ namespace Iec870
                     index = (byte) (index + 1);
                     this.txBuffer[index] = this.Reset;
                     index = (byte) (index + 1);
-                    num = (byte) (num + 2);
+                    longTrama = (byte) (longTrama + 2);
                     continue;
                 }
                 if (dirObjecte[i] == 110)
@@ -265,7 +257,7 @@ namespace Iec870
                     index = (byte) (index + 1);
                     this.txBuffer[index] = this.TestDispaly;
                     index = (byte) (index + 1);
-                    num = (byte) (num + 2);
+                    longTrama = (byte) (longTrama + 2);
                     continue;
                 }
                 if (dirObjecte[i] == 0x70)
@@ -274,7 +266,7 @@ namespace Iec870
                     index = (byte) (index + 1);
                     Funcions.int2char(index, this.OutputsCI, ref this.txBuffer, false);
                     index = (byte) (index + 2);
-                    num = (byte) (num + 3);
+                    longTrama = (byte) (longTrama + 3);
                     continue;
                 }
                 if (dirObjecte[i] == 0x73)
@@ -283,7 +275,7 @@ namespace Iec870
                     index = (byte) (index + 1);
                     this.txBuffer[index] = this.Led;
                     index = (byte) (index + 1);
-                    num = (byte) (num + 2);
+                    longTrama = (byte) (longTrama + 2);
                     continue;
                 }
                 if (dirObjecte[i] == 0x74)
@@ -292,23 +284,23 @@ namespace Iec870
                     index = (byte) (index + 1);
                     this.txBuffer[index] = this.WeightLed;
                     index = (byte) (index + 1);
-                    num = (byte) (num + 2);
+                    longTrama = (byte) (longTrama + 2);
                     continue;
                 }
                 if (dirObjecte[i] == 0x75)
                 {
                     this.txBuffer[index] = 0x75;
                     index = (byte) (index + 1);
-                    for (num2 = 0; num2 < 0x15; num2++)
+                    for (j = 0; j < 0x15; j++)
                     {
-                        this.SetMapLCD(this.txBuffer[index], num2);
+                        this.SetMapLCD(this.txBuffer[index], j);
                         index = (byte) (index + 1);
                     }
-                    num = (byte) (num + 0x16);
+                    longTrama = (byte) (longTrama + 0x16);
                 }
             }
-            // num is a byte, so the payload length wraps above 255.
-            return this.SendFrame(0xfc, num, this.txBuffer[8], 6, 0);
+            // longTrama is a byte, so the payload length wraps above 255.
+            return this.SendFrame(0xfc, longTrama, this.txBuffer[8], 6, 0);
         }
 
         /// <summary>
@@ -364,24 +356,22 @@ namespace Iec870
         /// </summary>
         public bool ReadPlcRemot(byte[] frame)
         {
-            int num = 0;
+            int longBuffer = 0x12 + frame.Length;
             byte index = 13;
-            byte num3 = 0;
-            num += 0x12;
-            num += frame.Length;
-            this.txBuffer = new byte[num];
+            byte longTrama = 0;
+            this.txBuffer = new byte[longBuffer];
             this.txBuffer[index] = 50;
             // The length goes right after the code byte at 13, which is why index jumps by 3.
             Funcions.int2char(14, (uint) frame.Length, ref this.txBuffer, false);
             index = (byte) (index + 3);
-            num3 = (byte) (num3 + 3);
+            longTrama = (byte) (longTrama + 3);
             for (int i = 0; i < frame.Length; i++)
             {
                 this.txBuffer[index] = frame[i];
                 index = (byte) (index + 1);
-                num3 = (byte) (num3 + 1);
+                longTrama = (byte) (longTrama + 1);
             }
-            return this.SendFrame(0xf7, num3, 1, 5, 0);
+            return this.SendFrame(0xf7, longTrama, 1, 5, 0);
         }
 
         public bool WritePlc(byte dirObjecte)
@@ -396,17 +386,17 @@ namespace Iec870
         public bool WritePlc(byte[] dirObjecte)
         {
             byte index = 13;
-            byte num2 = 0;
-            int num3 = 0;
+            byte longTrama = 0;
+            int longBuffer = 0;
             for (int i = 0; i < dirObjecte.Length; i++)
             {
                 if (dirObjecte[i] == 0x33)
                 {
-                    num3++;
+                    longBuffer++;
                 }
             }
-            num3 += 15 + dirObjecte.Length;
-            this.txBuffer = new byte[num3];
+            longBuffer += 15 + dirObjecte.Length;
+            this.txBuffer = new byte[longBuffer];
             this.txBuffer[8] = (byte) dirObjecte.Length;
             for (int j = 0; j < dirObjecte.Length; j++)
             {
@@ -416,10 +406,10 @@ namespace Iec870
                     index = (byte) (index + 1);
                     this.txBuffer[index] = 0x80;
                     index = (byte) (index + 1);
-                    num2 = (byte) (num2 + 2);
+                    longTrama = (byte) (longTrama + 2);
                 }
             }
-            return this.SendFrame(0xf9, num2, this.txBuffer[8], 6, 0);
+            return this.SendFrame(0xf9, longTrama, this.txBuffer[8], 6, 0);
         }
 
         /// <summary>
@@ -454,7 +444,7 @@ namespace Iec870
         {
             try
             {
-                int num3;
+                int bloc;
                 XmlDocument document = new XmlDocument();
                 document.Load(path);
                 if (document == null)
@@ -487,20 +477,19 @@ namespace Iec870
                 XmlNode node = list.Item(0);
                 if (node is XmlElement)
                 {
-                    char[] separator = new char[] { '.' };
                     XmlElement element = (XmlElement) node;
                     // Both bounds are hexadecimal byte strings.
                     this.startSoft = Convert.ToByte(element.GetAttribute("validCurrentHW_ini"), 0x10);
                     this.endSoft = Convert.ToByte(element.GetAttribute("validCurrentHW_end"), 0x10);
                     // Firmware bounds are dotted triples of hex bytes. Fewer than three parts
                     // throws and makes the load fail.
-                    string[] strArray = element.GetAttribute("validCurrentFW_ini").Split(new char[] { separator[0] });
-                    string[] strArray2 = element.GetAttribute("validCurrentFW_end").Split(new char[] { separator[0] });
+                    string[] fwIni = element.GetAttribute("validCurrentFW_ini").Split('.');
+                    string[] fwFi = element.GetAttribute("validCurrentFW_end").Split('.');
                     int index = 0;
                     while (index < 3)
                     {
-                        this.startHard[index] = Convert.ToByte(strArray[index], 0x10);
-                        this.endHard[index] = Convert.ToByte(strArray2[index], 0x10);
+                        this.startHard[index] = Convert.ToByte(fwIni[index], 0x10);
+                        this.endHard[index] = Convert.ToByte(fwFi[index], 0x10);
                         index++;
                     }
                     // The block count is hexadecimal. It sizes blockSend, so more FWblock elements
@@ -513,23 +502,23 @@ namespace Iec870
                 // The CRC runs over the bytes of all blocks in file order, starting from 0xFFFF.
                 uint iniCrc = 0xffff;
                 list = documentElement.GetElementsByTagName("FWblock");
-                for (num3 = 0; num3 < list.Count; num3++)
+                for (bloc = 0; bloc < list.Count; bloc++)
                 {
-                    uint num2;
+                    uint j;
                     byte[] buffer;
-                    node = list.Item(num3);
+                    node = list.Item(bloc);
                     if (node is XmlElement)
                     {
                         XmlElement element2 = (XmlElement) node;
-                        this.blockSend[num3] = element2.InnerText;
+                        this.blockSend[bloc] = element2.InnerText;
                         // lenBlock is overwritten by each block and ends as the byte length of the
                         // last one. Every block is expected to share that length, since later
                         // frames are sized from it.
-                        this.lenBlock = ((uint) this.blockSend[num3].Length) / 2;
-                        buffer = Funcions.hex2byte(this.blockSend[num3]);
-                        for (num2 = 0; num2 < this.lenBlock; num2++)
+                        this.lenBlock = ((uint) this.blockSend[bloc].Length) / 2;
+                        buffer = Funcions.hex2byte(this.blockSend[bloc]);
+                        for (j = 0; j < this.lenBlock; j++)
                         {
-                            iniCrc = Funcions.CRC16_byte(buffer[num2], iniCrc);
+                            iniCrc = Funcions.CRC16_byte(buffer[j], iniCrc);
                         }
                     }
                 }
