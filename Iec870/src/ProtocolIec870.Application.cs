@@ -484,7 +484,7 @@ namespace Iec870
             // A read with no objects is a 15-byte frame: header and address fields, then the
             // checksum and end byte.
             txBuffer = new byte[0x0F];
-            if (SendFrame(100, 0x00, 0x00, 0x05, 0x00)) retVal = true;
+            if (SendFrame(100, 0x00, 0x00, (byte)CauseTransmission.DemandRequest, 0x00)) retVal = true;
             return retVal;
         }
 
@@ -496,7 +496,7 @@ namespace Iec870
         {
             bool retVal = false;
             txBuffer = new byte[0x0F];
-            if (SendFrame(141, 0x00, 0x00, 0x05, 0)) retVal = true;
+            if (SendFrame(141, 0x00, 0x00, (byte)CauseTransmission.DemandRequest, 0)) retVal = true;
             return retVal;
         }
         #endregion DeviceConfiguration
@@ -532,7 +532,7 @@ namespace Iec870
             }
             // The casts to byte wrap above 255 addresses, so the count sent would no longer match
             // the buffer.
-            if (SendFrame(150, (byte)dirObjecte.Length, (byte)dirObjecte.Length, 0x05, contracte)) retVal = true;
+            if (SendFrame(150, (byte)dirObjecte.Length, (byte)dirObjecte.Length, (byte)CauseTransmission.DemandRequest, contracte)) retVal = true;
             return retVal;
 
         }
@@ -544,7 +544,7 @@ namespace Iec870
         {
             bool retVal = false;
             txBuffer = new byte[0x0F];
-            if (SendFrame(147, 0x00, 0x00, 0x05, contracte)) retVal = true;
+            if (SendFrame(147, 0x00, 0x00, (byte)CauseTransmission.DemandRequest, contracte)) retVal = true;
             return retVal;
         }
 
@@ -556,7 +556,7 @@ namespace Iec870
         {
             bool retVal = false;
             txBuffer = new byte[0x0F];
-            if (SendFrame(144, 0x00, 0x00, 0x05, contracte)) retVal = true;
+            if (SendFrame(144, 0x00, 0x00, (byte)CauseTransmission.DemandRequest, contracte)) retVal = true;
             return retVal;
         }
 
@@ -586,7 +586,7 @@ namespace Iec870
                     txBuffer[13 + i] = dirObjecte[i];
             }
 
-            if (SendFrame(164, (byte) dirObjecte.Length, (byte) dirObjecte.Length, 0x05, 0x00)) retVal = true;
+            if (SendFrame(164, (byte) dirObjecte.Length, (byte) dirObjecte.Length, (byte)CauseTransmission.DemandRequest, 0x00)) retVal = true;
             return retVal;
         }
 
@@ -611,7 +611,7 @@ namespace Iec870
                 for (int i = 0; i < dirObjecte.Length; i++)
                     txBuffer[13 + i] = dirObjecte[i];
             }
-            if (SendFrame(153, (byte)dirObjecte.Length, (byte)dirObjecte.Length, 0x05, 0x00)) retVal = true;
+            if (SendFrame(153, (byte)dirObjecte.Length, (byte)dirObjecte.Length, (byte)CauseTransmission.DemandRequest, 0x00)) retVal = true;
             return retVal;
         }
 
@@ -629,7 +629,7 @@ namespace Iec870
                 for (int i = 0; i < dirObjecte.Length; i++)
                     txBuffer[13 + i] = dirObjecte[i];
             }
-            if (SendFrame(156, (byte)dirObjecte.Length, (byte)dirObjecte.Length, 0x05, 0x00)) retVal = true;
+            if (SendFrame(156, (byte)dirObjecte.Length, (byte)dirObjecte.Length, (byte)CauseTransmission.DemandRequest, 0x00)) retVal = true;
             return retVal;
         }
 
@@ -641,7 +641,7 @@ namespace Iec870
         {
             bool retVal = false;
             txBuffer = new byte[0x0F];
-            if (SendFrame(159, 0x00, 0x00, 0x05, 0x00)) retVal = true;
+            if (SendFrame(159, 0x00, 0x00, (byte)CauseTransmission.DemandRequest, 0x00)) retVal = true;
             return retVal;
         }
 
@@ -649,7 +649,7 @@ namespace Iec870
         {
             bool retVal = false;
             txBuffer = new byte[0x0F];
-            if (SendFrame(235, 0x00, 0x00, 0x05, 0x00)) retVal = true;
+            if (SendFrame(235, 0x00, 0x00, (byte)CauseTransmission.DemandRequest, 0x00)) retVal = true;
             return retVal;
         }
 
@@ -662,7 +662,7 @@ namespace Iec870
         {
             bool retVal = false;
             txBuffer = new byte[0x0F];
-            if (SendFrame(185, 0x00, 0x00, 0x05, 0x00)) retVal = true;
+            if (SendFrame(185, 0x00, 0x00, (byte)CauseTransmission.DemandRequest, 0x00)) retVal = true;
             return retVal;
         }
 
@@ -674,7 +674,7 @@ namespace Iec870
         {
             bool retVal = false;
             txBuffer = new byte[0x0F];
-            if (SendFrame(103, 0x00, 0x00, 0x05, 0x00)) retVal = true;
+            if (SendFrame(103, 0x00, 0x00, (byte)CauseTransmission.DemandRequest, 0x00)) retVal = true;
             return retVal;
         }
         #endregion
@@ -693,7 +693,7 @@ namespace Iec870
             txBuffer = new byte[0x0F + dirObjecte.Length];
             for (int i = 0; i < dirObjecte.Length; i++)
                 txBuffer[13 + i] = dirObjecte[i];
-            if (SendFrame(227, (byte) dirObjecte.Length, (byte)dirObjecte.Length, 0x05, 0x00)) retVal = true;
+            if (SendFrame(227, (byte) dirObjecte.Length, (byte)dirObjecte.Length, (byte)CauseTransmission.DemandRequest, 0x00)) retVal = true;
             return retVal;
 
         }
@@ -713,7 +713,7 @@ namespace Iec870
             txBuffer = new byte[0x0F + dirObjecte.Length];
             for (int i = 0; i < dirObjecte.Length; i++)
                 txBuffer[13 + i] = dirObjecte[i];
-            if (SendFrame(162, (byte)dirObjecte.Length, (byte)dirObjecte.Length, 0x05, 0x00)) retVal = true;
+            if (SendFrame(162, (byte)dirObjecte.Length, (byte)dirObjecte.Length, (byte)CauseTransmission.DemandRequest, 0x00)) retVal = true;
             return retVal;
         }
         #endregion
@@ -740,7 +740,7 @@ namespace Iec870
                 for (int i = 0; i < dirObjecte.Length; i++)
                     txBuffer[13 + i] = dirObjecte[i];
             }
-            if (SendFrame(223, (byte) dirObjecte.Length, (byte) dirObjecte.Length, 0x05, 0x00)) retVal = true;
+            if (SendFrame(223, (byte) dirObjecte.Length, (byte) dirObjecte.Length, (byte)CauseTransmission.DemandRequest, 0x00)) retVal = true;
             return retVal;
 
         }
@@ -768,7 +768,7 @@ namespace Iec870
                 for (int i = 0; i < dirObjecte.Length; i++)
                     txBuffer[13 + i] = dirObjecte[i];
             }
-            if (SendFrame(247, (byte)dirObjecte.Length, (byte)dirObjecte.Length, 0x05, 0x00)) retVal = true;
+            if (SendFrame(247, (byte)dirObjecte.Length, (byte)dirObjecte.Length, (byte)CauseTransmission.DemandRequest, 0x00)) retVal = true;
             return retVal;
         }
 
@@ -867,7 +867,7 @@ namespace Iec870
             }
             // Cause 0x06 marks an activation, that is, a write. bytetosend counts the payload
             // bytes written from offset 13.
-            if (SendFrame(166, (byte) bytetosend, txBuffer[8], 0x06, 0x00)) retVal = true;
+            if (SendFrame(166, (byte) bytetosend, txBuffer[8], (byte)CauseTransmission.Activation, 0x00)) retVal = true;
             return retVal;
         }
 
@@ -955,7 +955,7 @@ namespace Iec870
                 }
 
             }
-            if (SendFrame(229, (byte)bytetosend, txBuffer[8], 0x06, 0x00)) retVal = true;
+            if (SendFrame(229, (byte)bytetosend, txBuffer[8], (byte)CauseTransmission.Activation, 0x00)) retVal = true;
             return retVal;
         }
         #endregion Icp
@@ -969,7 +969,7 @@ namespace Iec870
             bool retVal = false;
             txBuffer = new byte[22];
             Rel2IecB(date,13);
-            if (SendFrame(181, 0x07, 0x01, 0x06, 0x00)) retVal = true;
+            if (SendFrame(181, 0x07, 0x01, (byte)CauseTransmission.Activation, 0x00)) retVal = true;
             return retVal;
 
         }
@@ -984,7 +984,7 @@ namespace Iec870
             txBuffer = new byte[25];
             Rel2IecA(dateWS, 13);
             Rel2IecA(dateSW, 18);
-            if (SendFrame(186, 10, 0x01, 0x06, 0x00)) retVal = true;
+            if (SendFrame(186, 10, 0x01, (byte)CauseTransmission.Activation, 0x00)) retVal = true;
             return retVal;
         }
 
@@ -996,7 +996,7 @@ namespace Iec870
             bool retVal = false;
             txBuffer =  new byte[20];
             Rel2IecA(date,13);
-            if (SendFrame(137, 0x05, 0x01, 0x06, numContract)) retVal = true;
+            if (SendFrame(137, 0x05, 0x01, (byte)CauseTransmission.Activation, numContract)) retVal = true;
             return retVal;
 
         }
@@ -1029,7 +1029,7 @@ namespace Iec870
             index++;
             txBuffer[index] = OptChannel.BitsStopParity;
             index++;
-            if (SendFrame(143, 0x1B, 0x01, 0x06, 0x00)) retVal = true;
+            if (SendFrame(143, 0x1B, 0x01, (byte)CauseTransmission.Activation, 0x00)) retVal = true;
             return retVal;
         }
 
@@ -1059,7 +1059,7 @@ namespace Iec870
             // bytetosend is a byte. 5 * numPower + 5 stays correct only up to numPower 50, which
             // gives 255.
             bytetosend = (byte)(bytetosend + 5);
-            if (SendFrame(146, bytetosend, (byte)numPower, 0x06, numContract)) retVal = true;
+            if (SendFrame(146, bytetosend, (byte)numPower, (byte)CauseTransmission.Activation, numContract)) retVal = true;
             return retVal;
         }
 
@@ -1080,7 +1080,7 @@ namespace Iec870
                 // The byte count wraps above 51 holidays (5 * 51 = 255).
                 bytetosend = (byte)(bytetosend + 5);
             }
-            if (SendFrame(149, bytetosend, (byte)numHolidays, 0x06, numContract)) retVal = true;
+            if (SendFrame(149, bytetosend, (byte)numHolidays, (byte)CauseTransmission.Activation, numContract)) retVal = true;
             return retVal;
         }
     }

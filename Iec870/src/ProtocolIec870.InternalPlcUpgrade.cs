@@ -300,7 +300,7 @@ namespace Iec870
                 }
             }
             // longTrama is a byte, so the payload length wraps above 255.
-            return this.SendFrame(0xfc, longTrama, this.txBuffer[8], 6, 0);
+            return this.SendFrame(0xfc, longTrama, this.txBuffer[8], (byte)CauseTransmission.Activation, 0);
         }
 
         /// <summary>
@@ -371,7 +371,7 @@ namespace Iec870
                 index = (byte) (index + 1);
                 longTrama = (byte) (longTrama + 1);
             }
-            return this.SendFrame(0xf7, longTrama, 1, 5, 0);
+            return this.SendFrame(0xf7, longTrama, 1, (byte)CauseTransmission.DemandRequest, 0);
         }
 
         public bool WritePlc(byte dirObjecte)
@@ -409,7 +409,7 @@ namespace Iec870
                     longTrama = (byte) (longTrama + 2);
                 }
             }
-            return this.SendFrame(0xf9, longTrama, this.txBuffer[8], 6, 0);
+            return this.SendFrame(0xf9, longTrama, this.txBuffer[8], (byte)CauseTransmission.Activation, 0);
         }
 
         /// <summary>
@@ -567,7 +567,7 @@ namespace Iec870
             Funcions.int2char(index, this.numPackage, ref this.txBuffer, false);
             index = (byte) (index + 2);
             Funcions.int2char(index, this.lenBlock, ref this.txBuffer, false);
-            return this.SendFrame(230, 12, 1, 6, this.directionDeviceUpgrade);
+            return this.SendFrame(230, 12, 1, (byte)CauseTransmission.Activation, this.directionDeviceUpgrade);
         }
 
         /// <summary>
@@ -599,7 +599,7 @@ namespace Iec870
         public bool RequestUpgradeBlocks()
         {
             this.txBuffer = new byte[15];
-            return this.SendFrame(0xe8, 0, 0, 5, this.directionDeviceUpgrade);
+            return this.SendFrame(0xe8, 0, 0, (byte)CauseTransmission.DemandRequest, this.directionDeviceUpgrade);
         }
 
         /// <summary>
@@ -623,7 +623,7 @@ namespace Iec870
 
                 // The payload length is cast to byte, so it only holds when lenBlock + 2 is at
                 // most 255.
-                if (!this.SendFrame(0xe7, (byte) (this.lenBlock + 2), 1, 6, this.directionDeviceUpgrade))
+                if (!this.SendFrame(0xe7, (byte) (this.lenBlock + 2), 1, (byte)CauseTransmission.Activation, this.directionDeviceUpgrade))
                 {
                     return false;
                 }
@@ -649,7 +649,7 @@ namespace Iec870
                 this.txBuffer[index] = buffer[0];
                 index = (byte) (index + 1);
                 this.txBuffer[index] = buffer[1];
-                return this.SendFrame(0xea, 2, 1, 6, this.directionDeviceUpgrade);
+                return this.SendFrame(0xea, 2, 1, (byte)CauseTransmission.Activation, this.directionDeviceUpgrade);
             }
             catch (Exception)
             {

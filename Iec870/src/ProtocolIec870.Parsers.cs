@@ -461,7 +461,7 @@ namespace Iec870
 			for (int i = 0; i < dirObjecte.Length; i++)
 				txBuffer[13+i] = dirObjecte[i];
 			
-			if(SendFrame(250, (byte)dirObjecte.Length, (byte)dirObjecte.Length, 5, 0))
+			if(SendFrame(250, (byte)dirObjecte.Length, (byte)dirObjecte.Length, (byte)CauseTransmission.DemandRequest, 0))
 				retorn = true;
 
 			return retorn;

@@ -102,7 +102,7 @@ namespace Iec870
 
             // longFrame is a byte, so the payload must stay under 256 bytes. Larger counts wrap
             // the length while txBuffer is still sized correctly.
-            if (SendFrame(152, longFrame, 1, 6, numContract))
+            if (SendFrame(152, longFrame, 1, (byte)CauseTransmission.Activation, numContract))
                 error = true;
             return error;
         }
@@ -198,7 +198,7 @@ namespace Iec870
             indexTx += 5;
             longFrame += 5;
 
-            if (SendFrame(152, longFrame, 1, 6, numContract))
+            if (SendFrame(152, longFrame, 1, (byte)CauseTransmission.Activation, numContract))
                 error = true;
             return error;
         }
@@ -220,7 +220,7 @@ namespace Iec870
             // code and this value.
             txBuffer[indexTx] = 0x81;
 
-            if (SendFrame(152, 2, 1, 6, numContract))
+            if (SendFrame(152, 2, 1, (byte)CauseTransmission.Activation, numContract))
                 error = true;
             return error;
         }
@@ -239,7 +239,7 @@ namespace Iec870
             indexTx++;
             txBuffer[indexTx] = Tar[numContract - 134].EndBilling;
 
-            if (SendFrame(152, 2, 1, 6, numContract))
+            if (SendFrame(152, 2, 1, (byte)CauseTransmission.Activation, numContract))
                 error = true;
             return error;
         }
@@ -260,7 +260,7 @@ namespace Iec870
             Rel2IecA(GetDateActivation(numContract - 134), indexTx);
 
             // Error is set when SendFrame returns true, as in the other writers.
-            if (SendFrame(152, 6, 1, 6, numContract))
+            if (SendFrame(152, 6, 1, (byte)CauseTransmission.Activation, numContract))
                 error = true;
             return error;
         }
@@ -345,7 +345,7 @@ namespace Iec870
                 }
             }
 
-            if (SendFrame(155, longFrame, txBuffer[8], 6, 0))
+            if (SendFrame(155, longFrame, txBuffer[8], (byte)CauseTransmission.Activation, 0))
                 error = true;
             return error;
         }
@@ -476,7 +476,7 @@ namespace Iec870
 
             }
 
-            if (SendFrame(158, longFrame, txBuffer[8], 6, 0))
+            if (SendFrame(158, longFrame, txBuffer[8], (byte)CauseTransmission.Activation, 0))
                 error = true;
             return error;
         }
@@ -519,7 +519,7 @@ namespace Iec870
                 longFrame +=2;
             }
 
-            if (SendFrame(161, longFrame, txBuffer[8], 6, 0))
+            if (SendFrame(161, longFrame, txBuffer[8], (byte)CauseTransmission.Activation, 0))
                 error = true;
             return error;
         }
@@ -587,7 +587,7 @@ namespace Iec870
                 }
             }
 
-            if (SendFrame(237, longFrame, txBuffer[8], 6, 0))
+            if (SendFrame(237, longFrame, txBuffer[8], (byte)CauseTransmission.Activation, 0))
                 error = true;
             return error;
         }
@@ -800,7 +800,7 @@ namespace Iec870
 
             }
 
-            if (SendFrame(225, longTrama, txBuffer[8], 6, 0))
+            if (SendFrame(225, longTrama, txBuffer[8], (byte)CauseTransmission.Activation, 0))
                 error = true;
             return error;
         }
@@ -860,7 +860,7 @@ namespace Iec870
                 }
             }
 
-            if (SendFrame(249, longTrama, txBuffer[8], 6, 0))
+            if (SendFrame(249, longTrama, txBuffer[8], (byte)CauseTransmission.Activation, 0))
                 error = true;
             return error;
         }
@@ -880,7 +880,7 @@ namespace Iec870
             downEvent.Clear();
             // A true result from SendFrame is reported as an error, as in the other download
             // requests.
-            if ( SendFrame(102, 10, 0, 6, dirRegistre) ) error = true;
+            if ( SendFrame(102, 10, 0, (byte)CauseTransmission.Activation, dirRegistre) ) error = true;
             return error;
         }
 
@@ -892,7 +892,7 @@ namespace Iec870
             txBuffer[13] = dirObjecte;
             Rel2IecA( IniDate, 14);
             Rel2IecA( EndDate, 19);
-            if ( SendFrame(167, 11, 1, 6, 0)) error = true;
+            if ( SendFrame(167, 11, 1, (byte)CauseTransmission.Activation, 0)) error = true;
             return error;
         }
 
@@ -903,7 +903,7 @@ namespace Iec870
             downQuality.Clear();
             // The object byte picks which list is read back.
             txBuffer[13] = dirObjecte; // 0 varlist, 1 varentrega
-            if ( SendFrame(169, 1, 1, 6, 0)) error = true;
+            if ( SendFrame(169, 1, 1, (byte)CauseTransmission.Activation, 0)) error = true;
             return error;
         }
 
@@ -913,7 +913,7 @@ namespace Iec870
             bool error = false;
             txBuffer = new byte[15];
             downTariff.Clear();
-            if(SendFrame(133, 0, 0, 6, numContracte)) error = true;
+            if(SendFrame(133, 0, 0, (byte)CauseTransmission.Activation, numContracte)) error = true;
             return error;
         }
     
@@ -925,7 +925,7 @@ namespace Iec870
             Rel2IecA( iniDate, 13);
             Rel2IecA( endDate, 18);
             downTariff.Clear();
-            if ( SendFrame(134, 10, 1, 6, numContracte)) error = true;
+            if ( SendFrame(134, 10, 1, (byte)CauseTransmission.Activation, numContracte)) error = true;
             return error;
         }
 
@@ -941,7 +941,7 @@ namespace Iec870
             txBuffer[13] = Convert.ToByte(down);
             Rel2IecA( dIni, 14);
             Rel2IecA( dEnd, 19);
-            if(SendFrame(Convert.ToByte(asdu), 11, 1, 6, Convert.ToByte(curve)))
+            if(SendFrame(Convert.ToByte(asdu), 11, 1, (byte)CauseTransmission.Activation, Convert.ToByte(curve)))
                 error = true;
             return error;
         }
@@ -958,7 +958,7 @@ namespace Iec870
             txBuffer[14] = endDown;
             Rel2IecA( dIni, 15);
             Rel2IecA( dEnd, 20 );
-            if(SendFrame(asdu, 12, 1, 6, Convert.ToByte(curve)))
+            if(SendFrame(asdu, 12, 1, (byte)CauseTransmission.Activation, Convert.ToByte(curve)))
                 error = true;
             return error;
         }
