@@ -143,19 +143,19 @@ namespace BrivaDor
                 }
 
                 // Reading the setup corresponding to instantaneous values
-                if (frmInstanatenos != null)
+                if (frmInstantaneos != null)
                 {
                     if (config.IniSesio())
                     {
                         if (config.ValoresInstantaneos())
-                            frmInstanatenos.ActualizaVarTemporals();
+                            frmInstantaneos.ActualizaVarTemporals();
 
                         config.TancaSesio();
                         tssplblModem.Text = "";
                         ActivaTempsDesconexio(true);
 
                         config.TrataCausaTransmisioGeneral();
-                        frmInstanatenos.VisualitzaVariables();
+                        frmInstantaneos.VisualitzaVariables();
                     }
                 }
 

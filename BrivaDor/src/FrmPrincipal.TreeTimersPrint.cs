@@ -27,9 +27,9 @@ namespace BrivaDor
 
             if (e.Node.Name == "nodInstantaneos")
             {
-                frmInstanatenos = new FrmInstantaneos();
-                frmInstanatenos.MdiParent = this;
-                frmInstanatenos.Show();
+                frmInstantaneos = new FrmInstantaneos();
+                frmInstantaneos.MdiParent = this;
+                frmInstantaneos.Show();
             }
 
             if (e.Node.Name == "ndLeerConfig")

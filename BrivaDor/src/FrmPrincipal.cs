@@ -52,7 +52,7 @@ namespace BrivaDor
         private FrmDownload frmDownload;
         private FrmCoordenadas frmCoordenadas;
         private Params frmImpresio;
-        private FrmInstantaneos frmInstanatenos;
+        private FrmInstantaneos frmInstantaneos;
         private FrmTarCurso frmTarCurso;
         #endregion
         static public TextBox tramas;
@@ -191,12 +191,12 @@ namespace BrivaDor
             ModificaVariablesTemporals();
 
             ////Formulario instantaneos
-            if (frmInstanatenos != null)
+            if (frmInstantaneos != null)
             {
                 // Every form field is null while its form is not shown. Closing a form and setting
                 // its field to null lets the tree handler create a fresh one next time.
-                frmInstanatenos.Close();
-                frmInstanatenos = null;
+                frmInstantaneos.Close();
+                frmInstantaneos = null;
             }
 
             //Formulario para lanzar el FrmPrintBase

@@ -54,23 +54,23 @@ namespace BrivaDor {
         /// </summary>
         public void TrataCausaTransmisio() {
             if (FrmPrincipal.config.causaTransmisio == ProtocolIec870.CauseTransmission.zCreixent) {
-                FrmMissatge form4 = new FrmMissatge(Resources_Language.msg_Info1);
-                form4.ShowDialog();
+                FrmMissatge missatge = new FrmMissatge(Resources_Language.msg_Info1);
+                missatge.ShowDialog();
             }
 
             else if (FrmPrincipal.config.causaTransmisio == ProtocolIec870.CauseTransmission.zDecreixent) {
-                FrmMissatge form2 = new FrmMissatge(Resources_Language.msg_Info2);
-                form2.ShowDialog();
+                FrmMissatge missatge = new FrmMissatge(Resources_Language.msg_Info2);
+                missatge.ShowDialog();
             }
 
             else if (FrmPrincipal.config.causaTransmisio == ProtocolIec870.CauseTransmission.spontani) {
-                FrmMissatge form3 = new FrmMissatge(Resources_Language.msg_Info3);
-                form3.ShowDialog();
+                FrmMissatge missatge = new FrmMissatge(Resources_Language.msg_Info3);
+                missatge.ShowDialog();
             }
 
             else if (FrmPrincipal.config.causaTransmisio == ProtocolIec870.CauseTransmission.localShutting) {
-                FrmMissatge form1 = new FrmMissatge(Resources_Language.msg_Info4);
-                form1.ShowDialog();
+                FrmMissatge missatge = new FrmMissatge(Resources_Language.msg_Info4);
+                missatge.ShowDialog();
             }
         }
 

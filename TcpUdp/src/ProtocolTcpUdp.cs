@@ -149,7 +149,7 @@ namespace TcpUdp
         {
             byte[] result = new byte[0];
             byte[] buffer = new byte[0];
-            byte[] buffer1 = new byte[6];
+            byte[] received;
 
             try
             {
@@ -181,8 +181,8 @@ namespace TcpUdp
                     {
                         // The buffer is sized to the bytes already queued, so one Receive call
                         // drains everything available at that moment.
-                        buffer1 = new byte[mainSocket.Available];
-                        nBytesReceived = mainSocket.Receive(buffer1);
+                        received = new byte[mainSocket.Available];
+                        nBytesReceived = mainSocket.Receive(received);
                         if (nBytesReceived > 0)
                         {
                             // The accumulated frame grows by exactly the new bytes: with 4 bytes
@@ -194,7 +194,7 @@ namespace TcpUdp
                             temp = null;
 
                             for (int i = 0; i < nBytesReceived; i++)
-                                result[nBytes++] = buffer1[i];
+                                result[nBytes++] = received[i];
 
                             // CheckFrame sees the whole frame so far, not just the latest chunk,
                             // each time more bytes arrive; returning true ends the frame.
