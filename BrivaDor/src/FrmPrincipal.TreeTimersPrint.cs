@@ -337,8 +337,6 @@ namespace BrivaDor
                     Utils.endThread = true;
                     Utils.end = true;
                     thread.Abort();
-                    frmImpresio = null;
-                    System.IO.File.Delete(Utils.xmlPath);
                 }
                 else
                 {
@@ -421,12 +419,12 @@ namespace BrivaDor
                         }
 
                     }
-                    // The first worker is stopped here as well, in case it has not finished. The
-                    // temporary XML file is then deleted, so the next run writes it afresh.
+                    // The first worker is stopped here as well, in case it has not finished.
                     thread.Abort();
-                    frmImpresio = null;
-                    System.IO.File.Delete(Utils.xmlPath);
                 }
+                // Either way the temporary XML file is deleted, so the next run writes it afresh.
+                frmImpresio = null;
+                System.IO.File.Delete(Utils.xmlPath);
 
             }
         }
