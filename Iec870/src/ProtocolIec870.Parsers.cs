@@ -51,7 +51,7 @@ namespace Iec870
 			for(int i=0;i< sortida.NumEspecials;i++)
 			{
 				string data = rxBuffer[indexT]+"/"+rxBuffer[indexT+1]+"/"+2000+" 0:0:0";
-				sortida.SetDay(DateTime.ParseExact(data, "d/M/yyyy H:m:s", CultureInfo.InvariantCulture), i);
+				sortida.SetDay(DateTime.ParseExact(data, FormatData, CultureInfo.InvariantCulture), i);
 				indexT += 2;					
 			}			
 		}

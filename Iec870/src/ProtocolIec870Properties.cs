@@ -309,6 +309,10 @@ namespace Iec870
             this.VerCorrectionFirmware = rxBuffer[indexT];
         }
 
+        // The form in which the reply parsers spell a date before reading it back, whatever the
+        // machine's culture.
+        const string FormatData = "d/M/yyyy H:m:s";
+
         bool IecA2Rel(byte org, ref TypeDateProtocol fechahora)
         {
             string cad = (rxBuffer[org + 2] & 0x1F) + "/" + (rxBuffer[org + 3] & 0x0F) + "/" + ((rxBuffer[org + 4] & 0x7F) + 2000) + " " +
@@ -342,7 +346,7 @@ namespace Iec870
             }
             try
             {
-                fechahora.DateConfig = DateTime.ParseExact(cad, "d/M/yyyy H:m:s", CultureInfo.InvariantCulture);
+                fechahora.DateConfig = DateTime.ParseExact(cad, FormatData, CultureInfo.InvariantCulture);
             }
             catch (Exception)
             {
@@ -426,7 +430,7 @@ namespace Iec870
             }
             try
             {
-                date.DateConfig = DateTime.ParseExact(cad, "d/M/yyyy H:m:s", CultureInfo.InvariantCulture);
+                date.DateConfig = DateTime.ParseExact(cad, FormatData, CultureInfo.InvariantCulture);
             }
             catch (Exception)
             {
