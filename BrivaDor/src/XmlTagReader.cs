@@ -218,8 +218,8 @@ namespace BrivaDor
                 attribute.setName(name);
                 attribute.setValue(val);
                 attributes.Add(attribute);
-                // Dropping everything up to the closing quote makes the next IndexOf find the following
-                // attribute.
+                // Dropping everything up to the closing quote makes the next IndexOf find the
+                // following attribute.
                 word = word.Substring(i + 1);//eliminem fins la cometa de tancament del valor
                 index = word.IndexOf("=");//busquem el següent atribut
             }
@@ -236,8 +236,8 @@ namespace BrivaDor
             string tagName = "";
             char[] array = word.ToCharArray();
 
-            // Stops at the first '>', space, or '/' past the second position. "<item id=\"1\">" gives "item", "</item>" gives
-            // "/item", and both "<br/>" and "<br />" give "br". With
+            // Stops at the first '>', space, or '/' past the second position. "<item id=\"1\">"
+            // gives "item", "</item>" gives "/item", and both "<br/>" and "<br />" give "br". With
             // none of these characters present, or one at the first position, the result is "".
             // Meaningful only for words starting with '<'.
             for (i = 0; i < array.Length && (array[i] != '>') && array[i] != ' ' && (array[i] != '/' || i == 1); i++);
@@ -267,7 +267,8 @@ namespace BrivaDor
             {
                 char[] charBuffer = buffer.Substring(pointer, 1).ToCharArray();
                 // Line breaks and the spaces that follow them become one space inside a token, and
-                // are dropped at its start or before a '<'. Spaces inside a line are kept in text values.
+                // are dropped at its start or before a '<'. Spaces inside a line are kept in text
+                // values.
                 if (charBuffer[0] == '\r' || charBuffer[0] == '\n')
                 {
                     pointer++;
