@@ -293,7 +293,7 @@ namespace Iec870
                     index = (byte) (index + 1);
                     for (j = 0; j < 0x15; j++)
                     {
-                        this.SetMapLCD(this.txBuffer[index], j);
+                        this.txBuffer[index] = this.mapLCD[j];
                         index = (byte) (index + 1);
                     }
                     longTrama = (byte) (longTrama + 0x16);

@@ -47,7 +47,7 @@ namespace Iec870
 		private int[] powActive = new int[3];
 		private int[] powReactive = new int[3];
 		private byte modeProgramming = 1;
-		private byte[] mapLCD = new byte[20];
+		private byte[] mapLCD = new byte[21];
 		private char[] codeUnesa = { 'A', 'Q' };
 		private ArrayList downQuality = new ArrayList();
 		private ArrayList downTariff = new ArrayList();
@@ -679,8 +679,8 @@ namespace Iec870
 
 		public void SetMapLCD(byte value, int index) 
 		{ 
-		    // The index must be 0 to 19, matching the 20-byte map.
-		    if(index >= 0 && index <= 19)
+		    // The index must be 0 to 20, matching the 21-byte map that WriteInternalParam sends.
+		    if(index >= 0 && index <= 20)
 			{
 				if(value >= 0 && value <= 255)
 				{

@@ -772,7 +772,7 @@ namespace Iec870
                 if (TypeFunction == 0xC8)
                 {
                     IdenProg = System.Text.Encoding.ASCII.GetString(rxBuffer, indexT, 25);
-                    indexT += 200;
+                    indexT += 25;
                     continue;
                 }
                 if (TypeFunction == 0xC9)

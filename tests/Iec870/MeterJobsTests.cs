@@ -1,9 +1,11 @@
 using System;
+using System.Collections.Generic;
 using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Net;
 using System.Net.Sockets;
+using System.Reflection;
 using Iec870;
 using Meter;
 using Utilities;
@@ -15,10 +17,12 @@ namespace Tests.Iec870
     // stand-in (stubs/Meter) listening on a free port of 127.0.0.1.
     public class MeterJobsTests : IDisposable
     {
-        private readonly Servidor meter = new Servidor(new Comptador(), 0, false);
+        private readonly Comptador comptador = new Comptador();
+        private readonly Servidor meter;
 
         public MeterJobsTests()
         {
+            meter = new Servidor(comptador, 0, false);
             meter.Inicia();
         }
 
@@ -84,7 +88,17 @@ namespace Tests.Iec870
             Assert.True(other.ReadRm2(0xC6));
             Assert.Equal(ProtocolIec870.CauseTransmission.DemandRequest, other.CauseTransmissionConstructor);
             Assert.Equal(new uint[] { 22000, 110, 200, 5 }, new[] { other.PrimaryV, other.SecondaryV, other.PrimaryC, other.SecondaryC });
+
+            // The identifier read together with the object after it leaves that object in place.
+            other.IdenProg = "IDENTIFICADOR-PROGRAMA-01";
+            other.PushButton = 1;
+            Assert.True(other.WriteRm2(new byte[] { 0xC8, 0xC9 }));
             other.CloseSesion();
+            var third = Session();
+            Assert.True(third.ReadRm2(new byte[] { 0xC8, 0xC9 }));
+            Assert.Equal("IDENTIFICADOR-PROGRAMA-01", third.IdenProg);
+            Assert.Equal(1, third.PushButton);
+            third.CloseSesion();
         }
 
         [Fact]
@@ -163,6 +177,15 @@ namespace Tests.Iec870
             Assert.Equal(new ushort[] { 30000, 31000, 32000 }, other.GVoltage);
             Assert.Equal(4242u, other.NumSerial);
             Assert.True(other.Energy[0] > 0);
+
+            // The LCD map goes to the meter as it is, and stays in the object.
+            other.SetMapLCD(0x3F, 0);
+            other.SetMapLCD(0x06, 20);
+            Assert.True(other.WriteInternalParam(new byte[] { 0x75 }));
+            Assert.Equal(0x3F, other.GetMapLCD()[0]);
+            object interns = typeof(Comptador).GetField("tInterns", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(comptador);
+            byte[] mapa = ((SortedDictionary<byte, byte[]>)interns.GetType().GetField("Valors").GetValue(interns))[0x75];
+            Assert.Equal(other.GetMapLCD(), mapa);
             other.CloseSesion();
         }
 
