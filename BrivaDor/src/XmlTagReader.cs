@@ -324,7 +324,7 @@ namespace BrivaDor
         /// Si és un tag, registra el tag on es troba mitjançant la taula de dades actualTag, diferenciant entre tags d'obertura i tancament.
         /// Si és un valor el guarda en el buffer de dades, per a ser retornat posteriorment.
         /// </summary>
-        /// <returns>Retorna true si s'ha acabat la lectura de la cadena, false en cas contrari</returns>
+        /// <returns>Retorna true si s'ha acabat la lectura de la cadena, false en cas contrari. Un error de parse llança una excepció.</returns>
         public bool read()
         {
             // Handles one token per call and returns the end flag from readWord, which is forced
@@ -340,8 +340,8 @@ namespace BrivaDor
                 {
                     // A closing tag makes the parent, now on top of the stack, current with an
                     // empty value, or leaves an empty name at the root, and clears the attributes.
-                    // read has no catch, so a closing tag with an empty stack throws to the
-                    // caller.
+                    // read has no catch: a parse error, or a closing tag with an empty stack,
+                    // throws to the caller.
                     if (tagName.Substring(0, 1).CompareTo("/") == 0)//el tag és un cloc de tag, eliminem l'últim tag afegit en el tagBuffer
                     {
                         if (tagBuffer.LastIndexOf(tagName.Substring(1)) == tagBuffer.Count-1)//si el cloc de tag correspon amb l'últim tag registrat, s'elimina. En cas contrari, s'atura l'algoritme, perque pot ser erroni el parse
@@ -362,7 +362,7 @@ namespace BrivaDor
                         }
                         else
                         {
-                            return false;
+                            throw new Exception("Error de parse: " + word);
                         }
                     }
                     else 
@@ -372,7 +372,7 @@ namespace BrivaDor
                         if (word.Substring(word.Length - 2, 1).CompareTo("/") == 0)
                         {
                             if (!searchAttributes(word))
-                                return false;
+                                throw new Exception("Error de parse: " + word);
                             // Self-closing tags become current but are never pushed, so the next
                             // closing tag pops their parent.
                             actualTag.setName(tagName);
@@ -384,7 +384,7 @@ namespace BrivaDor
 
                             if (!searchAttributes(word))//si s'han pogut trobar els attributs amb el tag, els assignem, en cas contrari, s'ha produit un error de parse i s'atura l'algoritme
                             {
-                                return false;
+                                throw new Exception("Error de parse: " + word);
                             }
 
                             actualTag.setName(tagName);

@@ -1,4 +1,5 @@
 using System;
+using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
@@ -71,6 +72,26 @@ namespace Tests.Program
                 Assert.NotEqual(0, objectes["power2_1"].Width);
                 Assert.Equal(0, objectes["Contrato3Text"].Width);
                 Assert.Equal(0, objectes["power3_1"].Width);
+            }
+        }
+
+        [Fact]
+        public void Reading_a_setup_file_with_a_wrong_closing_tag_or_attribute_stops_with_an_error()
+        {
+            string fitxer = Path.GetTempFileName();
+            try
+            {
+                foreach (string xml in new[] { "<SoftWattFile><a>1</b></SoftWattFile>", "<SoftWattFile><a id=7></a></SoftWattFile>" })
+                {
+                    File.WriteAllText(fitxer, xml);
+                    XmlTagReader lector = new XmlTagReader(fitxer);
+                    Assert.True(lector.open());
+                    Assert.ThrowsAny<Exception>(() => { while (!lector.read()) ; });
+                }
+            }
+            finally
+            {
+                File.Delete(fitxer);
             }
         }
     }
