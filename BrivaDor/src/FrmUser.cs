@@ -84,7 +84,11 @@ namespace BrivaDor
 			datacom.passUser = txtPass.Text;
 			datacom.tipoUsr = CreaTipoUsuari();
 			FrmMissatge f;
-			if (userAdministrador || datacom.tipoUsr == 1024) {
+			if (txtPass.Text != txtConfPass.Text) {
+				f = new FrmMissatge(Resources_Language.frmUser_msg4);
+				f.ShowDialog();
+			}
+			else if (userAdministrador || datacom.tipoUsr == 1024) {
 				if (editUser) {
 					sqlConnexio.DeleteUsuari(txtNom.Text);
 					grdUsuaris.Rows.Remove(grdUsuaris.CurrentRow);
@@ -207,6 +211,7 @@ namespace BrivaDor
 				if (idx >= 0) {
 					txtNom.Text = Configuracio.TaulaUser[idx].nomUser;
 					txtPass.Text = Configuracio.TaulaUser[idx].passUser;
+					txtConfPass.Text = Configuracio.TaulaUser[idx].passUser;
 					LlegeixTipoUsuari((int)Configuracio.TaulaUser[idx].tipoUsr);
 					this.editUser = true;
 				}

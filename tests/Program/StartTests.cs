@@ -79,7 +79,7 @@ namespace Tests.Program
                 Assert.Equal(0u, (uint)dades[2]);
 
                 // An administrator who also holds the other permissions lets FrmUser add a user; a
-                // refusal shows a message, closed here so that the test fails.
+                // refusal shows a message, closed here.
                 var administrador = new Configuracio.structUser { nomUser = "admin", passUser = "a", tipoUsr = 2047 };
                 Assert.True((bool)tipusSql.GetMethod("InsertUser").Invoke(sql, new object[] { administrador }));
                 Timer tanca = new Timer { Interval = 200 };
@@ -89,10 +89,16 @@ namespace Tests.Program
                 {
                     Find<TextBox>(usuaris, "txtNom").Text = "nou";
                     Find<TextBox>(usuaris, "txtPass").Text = "clau2";
+                    Find<TextBox>(usuaris, "txtConfPass").Text = "clau2";
+                    User(Find<Button>(usuaris, "butAfegir"), "OnClick", EventArgs.Empty);
+                    // A password whose confirmation differs is not saved.
+                    Find<TextBox>(usuaris, "txtNom").Text = "altre";
+                    Find<TextBox>(usuaris, "txtConfPass").Text = "clau3";
                     User(Find<Button>(usuaris, "butAfegir"), "OnClick", EventArgs.Empty);
                 }
                 tanca.Stop();
                 Assert.True((bool)comprova.Invoke(sql, new object[] { "nou", "clau2", 0u }));
+                Assert.False((bool)comprova.Invoke(sql, new object[] { "altre", "clau2", 0u }));
             }
             finally
             {

@@ -4039,6 +4039,12 @@ namespace BrivaDor.Resources {
             }
         }
         
+        internal static string frmUser_msg4 {
+            get {
+                return ResourceManager.GetString("frmUser_msg4", resourceCulture);
+            }
+        }
+        
         /// <summary>
         /// The IDS_ keys are shared texts with no form prefix. Changing one changes it on every
         /// form that reads it.
